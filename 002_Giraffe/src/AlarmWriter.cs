@@ -26,7 +26,7 @@ namespace Giraffe
 			{
 				// The file name carries the current tick count, so two alarms written within the
 				// same tick share a name and the later one overwrites the earlier.
-				string fileName = m_directoryPath + "\\" + "GIRAFFE_"+DateTime.Now.Ticks.ToString()+".xml";
+				string fileName = System.IO.Path.Combine(m_directoryPath, "GIRAFFE_"+DateTime.Now.Ticks.ToString()+".xml");
 				XmlTextWriter write = new XmlTextWriter(fileName,Encoding.Unicode);
 
 				write.Formatting = System.Xml.Formatting.Indented;

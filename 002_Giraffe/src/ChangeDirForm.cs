@@ -128,9 +128,9 @@ namespace Giraffe
 			// The path must exist and the name must be unique before anything is copied out.
 			if(Directory.Exists(this.dirPath.Text)&validateDirName(this.dirName.Text))
 			{
-				// Stored paths always end with a backslash.
-				if(!this.dirPath.Text.EndsWith("\\"))
-					this.dirPath.Text+="\\";
+				// Stored paths always end with a path separator.
+				if(!this.dirPath.Text.EndsWith(Path.DirectorySeparatorChar.ToString()))
+					this.dirPath.Text+=Path.DirectorySeparatorChar;
 				this.newDirName=this.dirName.Text;
 				this.newDirPath=this.dirPath.Text;
 				this.newDirThresholdFiles=(int)this.dirThresholdFiles.Value;

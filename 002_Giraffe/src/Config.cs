@@ -159,7 +159,7 @@ namespace Giraffe
 			{
 				stream = new FileStream(fileName,FileMode.Open);
 
-				serializer = new XmlSerializer(typeof(Giraffe.Config));
+				serializer = new XmlSerializer(typeof(Config));
 				c = (Config) serializer.Deserialize(stream);
 			}
 			catch

@@ -7,10 +7,7 @@ namespace Giraffe
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using System.Diagnostics;
-	using Microsoft.VisualBasic.Compatibility.VB6;
-	using Crownwood.Magic.Docking;
 	using Crownwood.Magic.Controls;
-	using Crownwood.Magic.Common;
 	using DotNetWidgets;
 
 	public partial class Giraffe : Form

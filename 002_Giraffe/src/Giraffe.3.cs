@@ -229,7 +229,7 @@ namespace Giraffe
                 }
                 else if (saveFileDialog1.FileName.EndsWith(".skv"))
                 {
-                    SkvGenerator.generateFileSkv(saveFileDialog1.FileName, fileList);
+                    CsvGenerator.generateFileCsv(saveFileDialog1.FileName, fileList);
                 }
                 else if (saveFileDialog1.FileName.EndsWith(".xml"))
                 {
@@ -840,7 +840,7 @@ revalidateDirList();
 				}
 				else if (saveFileDialog1.FileName.EndsWith(".skv"))
 				{
-					SkvGenerator.generateWebSkv(saveFileDialog1.FileName, webList);
+					CsvGenerator.generateWebCsv(saveFileDialog1.FileName, webList);
 				}
 				else if (saveFileDialog1.FileName.EndsWith(".xml"))
 				{

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Threading;
 using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.Compatibility.VB6;
 using System.Runtime.InteropServices;
 using System.Diagnostics.Eventing;
 using System.Web;

@@ -40,9 +40,9 @@ public class AlarmWriter
 	public bool writeAlarm()
 	{
 		try {
-			// The name is the directory, a backslash and the current tick count, for example
+			// The name is the current tick count inside the directory, for example
 			// GIRAFFE_638000000000000000.xml, so two alarms in the same tick get the same name.
-			string filename = m_directoryPath + @"\GIRAFFE_" + DateTime.Now.Ticks.ToString() + @".xml";
+			string filename = System.IO.Path.Combine(m_directoryPath, "GIRAFFE_" + DateTime.Now.Ticks.ToString() + @".xml");
 			XmlTextWriter writer = new XmlTextWriter (filename, System.Text.Encoding.Unicode);
 
 			writer.Formatting = Formatting.Indented;

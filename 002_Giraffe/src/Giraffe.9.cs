@@ -1,0 +1,13 @@
+using System;
+using System.Collections;
+using System.Windows.Forms;
+
+namespace Giraffe
+{
+	public partial class Giraffe : System.Windows.Forms.Form
+	{
+		private void updateWebStatus(int index) { }
+		private void updateWebStatusAll() { }
+		private void redrawWebList() { }
+	}
+}

@@ -1,0 +1,9 @@
+namespace Giraffe
+{
+	public partial class RemoveProcForm
+	{
+		private void InitializeComponent()
+		{
+		}
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+using System.Collections;
+using System.Windows.Forms;
+
+namespace Giraffe
+{
+	public class SplashScreen
+	{
+		public void splash() { }
+	}
+}

@@ -1,0 +1,122 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Giraffe.Tests
+{
+	/// <summary>
+	/// Drives the program's own forms from a test: calls private handlers, reads and writes private
+	/// fields, and answers the modal dialogs that a handler opens, one queued action per dialog.
+	/// </summary>
+	public static class Driver
+	{
+		private static readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
+		private static readonly HashSet<Form> seen = new HashSet<Form>();
+		private static Timer timer;
+		/// <summary>Captions of the dialogs answered so far.</summary>
+		public static readonly List<string> Captions = new List<string>();
+
+		/// <summary>Queues what to do with the next modal dialog that opens.</summary>
+		public static void Answer(Action<Form> act)
+		{
+			if (timer == null)
+			{
+				timer = new Timer();
+				timer.Interval = 50;
+				timer.Tick += delegate { Tick(); };
+				timer.Start();
+			}
+			answers.Enqueue(act);
+		}
+
+		private static void Tick()
+		{
+			if (answers.Count == 0)
+				return;
+			foreach (Form f in Application.OpenForms)
+			{
+				if (f.Modal && f.Visible && !seen.Contains(f))
+				{
+					seen.Add(f);
+					Captions.Add(f.Text);
+					answers.Dequeue()(f);
+					return;
+				}
+			}
+		}
+
+		/// <summary>Closes a dialog with the given result (a message box is closed with OK).</summary>
+		public static void Close(Form f, DialogResult r)
+		{
+			f.DialogResult = r;
+			f.Close();
+		}
+
+		public static object Call(object target, string method, params object[] args)
+		{
+			MethodInfo m = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
+			try
+			{
+				return m.Invoke(target, args);
+			}
+			catch (TargetInvocationException e)
+			{
+				throw e.InnerException;
+			}
+		}
+
+		/// <summary>Calls a menu handler with no event data.</summary>
+		public static void Click(object target, string handler)
+		{
+			Call(target, handler, null, EventArgs.Empty);
+		}
+
+		public static T Get<T>(object target, string field)
+		{
+			return (T)Field(target.GetType(), field).GetValue(target);
+		}
+
+		public static void Set(object target, string field, object value)
+		{
+			Field(target.GetType(), field).SetValue(target, value);
+		}
+
+		private static FieldInfo Field(Type t, string field)
+		{
+			for (; t != null; t = t.BaseType)
+			{
+				FieldInfo f = t.GetField(field, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
+				if (f != null)
+					return f;
+			}
+			throw new MissingFieldException(field);
+		}
+
+		/// <summary>A new empty folder under the system's temporary folder.</summary>
+		public static string NewFolder()
+		{
+			string dir = Path.Combine(Path.GetTempPath(), "giraffe-test-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(dir);
+			return dir;
+		}
+
+		/// <summary>Runs one of the built programs under mono and returns what it printed.</summary>
+		public static string Run(string exe, params string[] args)
+		{
+			ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, exe) + "\" " + string.Join(" ", Array.ConvertAll(args, a => "\"" + a + "\"")));
+			psi.UseShellExecute = false;
+			psi.RedirectStandardOutput = true;
+			using (Process p = Process.Start(psi))
+			{
+				string output = p.StandardOutput.ReadToEnd();
+				p.WaitForExit();
+				return output;
+			}
+		}
+	}
+}
