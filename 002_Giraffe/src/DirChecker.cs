@@ -7,6 +7,12 @@ namespace Giraffe
 {
 	public class DirChecker
 	{
+		/// <summary>
+		/// The severities of the three directory alarms, set from General settings.
+		/// </summary>
+		public static string dirFileCountExceeded = "low";
+		public static string dirFileSizeExceeded = "low";
+		public static string dirAllExceeded = "medium";
 		public ArrayList dirArr;
 		public ListView lview;
 		public StatusBarPanel sbp;

@@ -21,5 +21,22 @@ namespace Giraffe
 		private void mnuToolsRun_Click(object sender, System.EventArgs e) { }
 		private void mnuToolsSendmail_Click(object sender, System.EventArgs e) { }
 		[STAThread] static void Main() { Application.Run(new Giraffe()); }
+		/// <summary>
+		/// (Re)starts the alarm reader on arThread with the current folders, SMTP settings and
+		/// timeouts, and hands it the event and mail filters.
+		/// </summary>
+		private void startAlarmReader()
+		{
+			if (arThread != null && arThread.IsAlive)
+			{
+				arThread.Abort();
+			}
+			ar = new AlarmReader(primAlarmPath, secAlarmPaths, alarmList, SMTPServer, SMTPAccount, SMTPPassword, SMTPAuthenticate, statusBarPanel2, activeTimeout, removeAutomatically, removeTimeout);
+			AlarmReader.setAlarmConditions(eventAlarmers, eventSeveritys);
+			AlarmReader.setEmailConditions(mailAlarmers, mailSeveritys, mailAddresses);
+			arThread = new System.Threading.Thread(new System.Threading.ThreadStart(ar.readAlarms));
+			arThread.IsBackground = true;
+			arThread.Start();
+		}
 	}
 }

@@ -21,5 +21,7 @@ namespace Giraffe
 		private void contextClearLog_Click(object sender, System.EventArgs e) { }
 		private void nodeAlertTextBox_TextChanged(object sender, System.EventArgs e) { }
 		private void addNodeText(string s) { }
+		/// <summary>Adds the tree row of a node that is already in nodeArrayList.</summary>
+		private void addNodeRow(NodeObj node) { }
 	}
 }

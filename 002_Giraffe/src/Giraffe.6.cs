@@ -18,5 +18,7 @@ namespace Giraffe
 		private void mnuContextProcessLogClear_Click(object sender, System.EventArgs e) { }
 		private void processAlertTextBox_TextChanged(object sender, System.EventArgs e) { }
 		private void mnuToolsRemTaskView_Click(object sender, System.EventArgs e) { }
+		/// <summary>Adds the tree row of a process that is already in procArrayList.</summary>
+		private void addProcRow(ProcObj proc) { }
 	}
 }

@@ -19,5 +19,7 @@ namespace Giraffe
 		private void dirList_Resize(object sender, System.EventArgs e) { }
 		private void mnuDirectoriesManager_Click(object sender, System.EventArgs e) { }
 		private void revalidateDirList() { }
+		/// <summary>Adds the list row of a directory that is already in dirArrayList.</summary>
+		private void addDirRow(DirObj dir) { }
 	}
 }

@@ -11,5 +11,7 @@ namespace Giraffe
 		private void fileList_SelectedIndexChanged(object sender, System.EventArgs e) { }
 		private void updateFileStatusAll() { }
 		private string byteFormat(long l) { return ""; }
+		/// <summary>Adds the list row of a file that is already in fileArrayList.</summary>
+		private void addFileRow(FileObj file) { }
 	}
 }

@@ -9,5 +9,7 @@ namespace Giraffe
 		private void updateWebStatus(int index) { }
 		private void updateWebStatusAll() { }
 		private void redrawWebList() { }
+		/// <summary>Adds the list row of a web that is already in webArrayList.</summary>
+		private void addWebRow(WebObj web) { }
 	}
 }
