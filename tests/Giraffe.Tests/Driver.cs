@@ -43,8 +43,12 @@ namespace Giraffe.Tests
 				if (f.Modal && f.Visible && !seen.Contains(f))
 				{
 					seen.Add(f);
+					// A dialog finalized after its owner is gone fails inside Mono's Form.Dispose.
+					GC.SuppressFinalize(f);
 					Captions.Add(f.Text);
-					answers.Dequeue()(f);
+					Action<Form> act = answers.Dequeue();
+					// Run after this tick returns, so that a dialog the action opens gets ticks too.
+					f.BeginInvoke((MethodInvoker)delegate { act(f); });
 					return;
 				}
 			}
@@ -66,7 +70,8 @@ namespace Giraffe.Tests
 			}
 			catch (TargetInvocationException e)
 			{
-				throw e.InnerException;
+				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+				throw;
 			}
 		}
 
@@ -95,6 +100,30 @@ namespace Giraffe.Tests
 					return f;
 			}
 			throw new MissingFieldException(field);
+		}
+
+		/// <summary>
+		/// A new main window, once its splash screen (which runs on a thread of its own) is gone, so
+		/// that the test's window and the splash never draw at the same time.
+		/// </summary>
+		public static Giraffe NewGiraffe()
+		{
+			Giraffe g = new Giraffe();
+			Get<System.Threading.Thread>(g, "splashThread").Join();
+			// Dispose aborts arThread, which only Giraffe_Load starts: a window that was never
+			// shown is left to the end of the run, not finalized.
+			GC.SuppressFinalize(g);
+			return g;
+		}
+
+		/// <summary>
+		/// Shows the window (Giraffe_Load runs) and gives the alarm reader time for its first pass:
+		/// the reader shows a message box if it is aborted in the middle of one.
+		/// </summary>
+		public static void Show(Giraffe g)
+		{
+			g.Show();
+			System.Threading.Thread.Sleep(1500);
 		}
 
 		/// <summary>A new empty folder under the system's temporary folder.</summary>
