@@ -15,7 +15,7 @@ namespace Giraffe
 		public static bool fileShowPath = false;
 		public static string fileMissingSev = "MEDIUM";
 		public static string filePresentSev = "MEDIUM";
-		public static string fileExceedsSev = "LOW";
+		public static string fileExceedsSev = "MEDIUM";
 
 		public string fileName = "";
 		public string filePath = "";
@@ -45,9 +45,8 @@ namespace Giraffe
 		/// </summary>
 		public void update()
 		{
-			FileInfo fi = new FileInfo(filePath);
-			exists = fi.Exists;
-			size = exists ? fi.Length : 0;
+			exists = File.Exists(filePath);
+			size = exists ? new FileInfo(filePath).Length : 0;
 		}
 
 		public override string ToString()
