@@ -12,31 +12,16 @@ namespace Giraffe.Tests
 	{
 		private static Giraffe NewGiraffe(string alarms)
 		{
-			Giraffe g = new Giraffe();
-			// Dispose, also from the finalizer, aborts arThread, which only Giraffe_Load creates.
-			System.GC.SuppressFinalize(g);
+			Giraffe g = Driver.NewGiraffe();
 			Driver.Set(g, "fileArrayList", new ArrayList());
 			Driver.Set(g, "primAlarmPath", alarms);
 			return g;
 		}
 
-		/// <summary>
-		/// Driver.Answer for a dialog that is never disposed: its finalizer would run Form.Dispose at
-		/// domain unload, which fails in Mono's GDI+ and stops the runner.
-		/// </summary>
-		private static void Answer(System.Action<Form> act)
-		{
-			Driver.Answer(f =>
-			{
-				System.GC.SuppressFinalize(f);
-				act(f);
-			});
-		}
-
 		/// <summary>Adds a file through Files > Add file; check names the alarm box to tick.</summary>
 		private static void Add(object g, string name, string path, string check, int threshold = 0, int unit = 0)
 		{
-			Answer(f =>
+			Driver.Answer(f =>
 			{
 				Driver.Get<TextBox>(f, "fileName").Text = name;
 				Driver.Get<TextBox>(f, "filePath").Text = path;
@@ -89,15 +74,15 @@ namespace Giraffe.Tests
 			Assert.Equal(new[] { "", "1024 B" }, new[] { Row(g, 2)[2], Row(g, 2)[4] });
 
 			int before = Driver.Captions.Count;
-			Answer(f => Later(f, () =>
+			Driver.Answer(f => Later(f, () =>
 			{
 				Driver.Get<Button>(f, "OK").PerformClick();
 				Driver.Get<TextBox>(f, "fileName").Text = "must";
 				Driver.Get<Button>(f, "OK").PerformClick();
 				Driver.Close(f, DialogResult.Cancel);
 			}));
-			Answer(f => Driver.Close(f, DialogResult.OK));
-			Answer(f => Driver.Close(f, DialogResult.OK));
+			Driver.Answer(f => Driver.Close(f, DialogResult.OK));
+			Driver.Answer(f => Driver.Close(f, DialogResult.OK));
 			Driver.Click(g, "mnuFilesAdd_Click");
 			Assert.Equal(new[] { "Add file", "Giraffe Error Message", "Giraffe Error Message" }, Driver.Captions.Skip(before));
 			Assert.Equal(3, List(g).Items.Count);
@@ -107,9 +92,9 @@ namespace Giraffe.Tests
 			Assert.Equal("big_clone_0 - " + Path.Combine(dir, "c"), Row(g, 3)[0]);
 
 			Select(g, 0);
-			Answer(f => Driver.Close(f, DialogResult.OK));
+			Driver.Answer(f => Driver.Close(f, DialogResult.OK));
 			Driver.Click(g, "fileContextRemove_Click");
-			Answer(f =>
+			Driver.Answer(f =>
 			{
 				Driver.Get<ListBox>(f, "fileList").SetSelected(1, true);
 				Driver.Get<Button>(f, "Remove").PerformClick();
@@ -185,7 +170,7 @@ namespace Giraffe.Tests
 			Giraffe g = NewGiraffe(dir);
 			Add(g, "a", Path.Combine(dir, "a"), "alarmSizeCheck", 1024, 0);
 			decimal shown = 0;
-			Answer(f => Later(f, () =>
+			Driver.Answer(f => Later(f, () =>
 			{
 				Driver.Get<ListBox>(f, "fileListBox").SelectedIndex = 0;
 				Driver.Get<Button>(f, "fileChange").PerformClick();
@@ -194,7 +179,7 @@ namespace Giraffe.Tests
 				Driver.Get<NumericUpDown>(f, "intervalValue").Value = 45;
 				Driver.Get<Button>(f, "OK").PerformClick();
 			}));
-			Answer(f =>
+			Driver.Answer(f =>
 			{
 				shown = Driver.Get<NumericUpDown>(f, "fileThresholdSize").Value;
 				Driver.Get<TextBox>(f, "fileName").Text = "b";
