@@ -41,13 +41,13 @@ namespace Giraffe
 				lview.Items[i].SubItems[3].Text = byteFormat(((DirObj) dirArr[i]).DirSize);
 				lview.Items[i].ImageIndex = 10;
 
-				// When both limits are crossed and both alarms are on, this raises one medium
-				// alarm instead of two low ones.
+				// When both limits are crossed and both alarms are on, this raises one alarm at
+				// dirAllExceeded instead of two.
 				if(((DirObj) dirArr[i]).exceedsSizeThreshold & ((DirObj) dirArr[i]).AlarmOnSize & ((DirObj) dirArr[i]).exceedsFileThreshold & ((DirObj) dirArr[i]).AlarmOnFiles)
 				{
 					lview.Items[i].ImageIndex = 11;
 					AlarmWriter aw = new AlarmWriter(primAlarmDir);
-					aw.writeAlarm("DirChecker", "medium", ((DirObj) dirArr[i]).DirName + " : Directory size and file count exceeds thresholds");
+					aw.writeAlarm("DirChecker", dirAllExceeded, ((DirObj) dirArr[i]).DirName + " : Directory size and file count exceeds thresholds");
 
 				} else 
 				{
@@ -55,13 +55,13 @@ namespace Giraffe
 					{
 						lview.Items[i].ImageIndex = 11;
 						AlarmWriter aw = new AlarmWriter(primAlarmDir);
-						aw.writeAlarm("DirChecker", "low", ((DirObj) dirArr[i]).DirName + " : Directory size exceeds threshold");
+						aw.writeAlarm("DirChecker", dirFileSizeExceeded, ((DirObj) dirArr[i]).DirName + " : Directory size exceeds threshold");
 					}
 					if((((DirObj) dirArr[i]).exceedsFileThreshold & ((DirObj) dirArr[i]).AlarmOnFiles))
 					{
 						lview.Items[i].ImageIndex = 11;
 						AlarmWriter aw = new AlarmWriter(primAlarmDir);
-						aw.writeAlarm("DirChecker", "low", ((DirObj) dirArr[i]).DirName + " : File count exceeds threshold");
+						aw.writeAlarm("DirChecker", dirFileCountExceeded, ((DirObj) dirArr[i]).DirName + " : File count exceeds threshold");
 					}
 					// & binds tighter than |, so a gone directory shows image 20 here even after
 					// an alarm has set image 11.
