@@ -162,7 +162,8 @@ namespace Giraffe
 
 		private void removeAlarms()
 		{
-			foreach(ListViewItem a in alarmList.Items)
+			// A copy, as Mono's enumerator skips the item after each one removed.
+			foreach(ListViewItem a in new ArrayList(alarmList.Items))
 			{
 				// Image index 0 marks an active alarm, 1 an inactive one.
 				if(a.ImageIndex==1)	//Deactive alarms
