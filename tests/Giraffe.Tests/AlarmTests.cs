@@ -31,10 +31,12 @@ namespace Giraffe.Tests
 			return g;
 		}
 
-		/// <summary>The alarm list, with its handle made as on screen (selection and sorting need it).</summary>
-		static ListView List(Giraffe g)
+		static ListView List(Giraffe g) { return Driver.Get<ListView>(g, "alarmList"); }
+
+		/// <summary>The alarm list with its handle made, as on screen (selection and sorting need it).</summary>
+		static ListView Shown(Giraffe g)
 		{
-			ListView l = Driver.Get<ListView>(g, "alarmList");
+			ListView l = List(g);
 			Assert.NotEqual(IntPtr.Zero, l.Handle);
 			return l;
 		}
@@ -114,7 +116,7 @@ namespace Giraffe.Tests
 		public void DetailsDeactivateClearInactiveAndClearAll()
 		{
 			Giraffe g = NewGiraffe(Driver.NewFolder());
-			ListView l = List(g);
+			ListView l = Shown(g);
 			DateTime t = new DateTime(2026, 1, 2, 9, 30, 0);
 			Row(l, 0, t, t.AddMinutes(5), "backup", "Backup failed", "MEDIUM").Selected = true;
 			Row(l, 0, t, t, "disk", "Disk full", "LOW");
@@ -149,7 +151,7 @@ namespace Giraffe.Tests
 		public void SortsByEachColumnDatesAsDatesTextIgnoringCase()
 		{
 			Giraffe g = NewGiraffe(Driver.NewFolder());
-			ListView l = List(g);
+			ListView l = Shown(g);
 			Row(l, 1, new DateTime(2025, 12, 1, 10, 0, 0), new DateTime(2026, 1, 2, 9, 0, 0), "Beta", "A-Zeta", "HIGH");
 			Row(l, 0, new DateTime(2026, 1, 2, 9, 0, 0), new DateTime(2025, 12, 1, 10, 0, 0), "alpha", "B-eta", "MEDIUM");
 			Row(l, 0, new DateTime(2026, 3, 1, 8, 0, 0), new DateTime(2025, 11, 15, 8, 0, 0), "gamma", "C-theta", "LOW");
@@ -190,6 +192,170 @@ namespace Giraffe.Tests
 			x.Load(Path.Combine(dir, "a.xml"));
 			Assert.Equal("HIGH", x.SelectSingleNode("//alarm_id0/Severity").InnerText);
 			Assert.Equal("True", x.SelectSingleNode("//alarm_id0/Active").InnerText);
+		}
+
+		static void AddFilter(Form settings, string alarmer, int severity, bool toEvent, string mail)
+		{
+			Driver.Answer(a =>
+			{
+				Driver.Get<TextBox>(a, "alarmerTextBox").Text = alarmer;
+				Driver.Get<ComboBox>(a, "severityCombo").SelectedIndex = severity;
+				Driver.Get<CheckBox>(a, "eventCheck").Checked = toEvent;
+				Driver.Get<CheckBox>(a, "mailCheck").Checked = mail != "";
+				Driver.Get<TextBox>(a, "mailTextBox").Text = mail;
+				Driver.Click(a, "OK_Click");
+			});
+			Driver.Click(settings, "FilterAddButton_Click");
+		}
+
+		static void PickDir(Form settings, string handler, string dir)
+		{
+			Driver.Answer(d => { Driver.Set(d, "dir", dir); Driver.Close(d, DialogResult.OK); });
+			Driver.Click(settings, handler);
+		}
+
+		[Fact]
+		public void GeneralSettingsSetFoldersSeveritiesAndFiltersAndRestartTheReader()
+		{
+			string oldPrim = Driver.NewFolder(), prim = Driver.NewFolder(), sec1 = Driver.NewFolder(), sec2 = Driver.NewFolder();
+			string[] saved = { NodeObj.nodeDownSeverity, ProcObj.procDownSeverity, DirChecker.dirAllExceeded };
+			Giraffe g = NewGiraffe(oldPrim, sec1);
+			bool refusedOpen = false;
+			// Each step runs from the settings dialog's own loop, so that the dialogs it opens are answered.
+			Driver.Answer(f => f.BeginInvoke((Action)(() =>
+			{
+				PickDir(f, "browsePrimary_Click", prim);
+				PickDir(f, "browseSecondary_Click", sec2);
+				Driver.Get<ListBox>(f, "secAlarmPathsListBox").SelectedIndex = 0;
+				Driver.Click(f, "removeSecondary_Click");
+				Driver.Get<ComboBox>(f, "nodeDownSevCombo").Text = "HIGH";
+				Driver.Get<ComboBox>(f, "procNotRespSev").Text = "LOW";
+				Driver.Get<ComboBox>(f, "dirFileSizeSev").Text = "HIGH";
+				AddFilter(f, "backup", 1, true, "");
+				AddFilter(f, "web", 0, true, "ops@example.org");
+				Driver.Get<ListBox>(f, "listBox1").SelectedIndex = 1;
+				Driver.Click(f, "filterRemoveEventButton_Click");
+				Driver.Answer(m => Driver.Close(m, DialogResult.OK));
+				Driver.Click(f, "OK_Click");
+				refusedOpen = f.Visible;
+				Driver.Get<TextBox>(f, "textBox1").Text = "127.0.0.1";
+				Driver.Click(f, "OK_Click");
+			})));
+			try
+			{
+				Driver.Click(g, "mnuSettingsGeneral_Click");
+				Assert.True(refusedOpen);
+				Assert.Contains("Giraffe message", Driver.Captions);
+				Assert.Equal(prim, Driver.Get<string>(g, "primAlarmPath"));
+				Assert.Equal(new[] { sec2 }, Driver.Get<string[]>(g, "secAlarmPaths"));
+				Assert.Equal(new[] { "backup", "MEDIUM" }, Driver.Get<string[]>(g, "eventAlarmers").Concat(Driver.Get<string[]>(g, "eventSeveritys")));
+				Assert.Equal(new[] { "web", "HIGH", "ops@example.org" }, new[] { "mailAlarmers", "mailSeveritys", "mailAddresses" }.SelectMany(m => Driver.Get<string[]>(g, m)));
+				Assert.Equal("127.0.0.1", Driver.Get<string>(g, "SMTPServer"));
+				Assert.Equal(new[] { "HIGH", "LOW" }, new[] { NodeObj.nodeDownSeverity, ProcObj.procDownSeverity });
+
+				string full = Driver.NewFolder();
+				File.WriteAllText(Path.Combine(full, "a"), "12");
+				File.WriteAllText(Path.Combine(full, "b"), "34");
+				ListView dirs = new ListView();
+				dirs.Items.Add(new ListViewItem(new[] { "", "", "", "" }));
+				new DirChecker(new System.Collections.ArrayList { new DirObj("full", full, 1, 1, 0, true, true) }, dirs, new StatusBarPanel(), prim).refreshDirs();
+				Driver.Run("AlarmWriter.exe", sec2, "backup", "Backup failed", "LOW");
+				ListView l = List(g);
+				Until(() => l.Items.Count == 2);
+				Assert.Equal("HIGH", l.Items.Cast<ListViewItem>().Single(i => i.SubItems[3].Text == "DirChecker").SubItems[5].Text);
+			}
+			finally
+			{
+				StopReader(g);
+				NodeObj.nodeDownSeverity = saved[0];
+				ProcObj.procDownSeverity = saved[1];
+				DirChecker.dirAllExceeded = saved[2];
+			}
+		}
+
+		[Fact]
+		public void AddFilterRefusesNoTargetAndMailWithoutAnAddress()
+		{
+			AddFilterForm a = new AddFilterForm();
+			Driver.Get<TextBox>(a, "alarmerTextBox").Text = "backup";
+			Driver.Answer(m => Driver.Close(m, DialogResult.OK));
+			Driver.Click(a, "OK_Click");
+			Driver.Get<CheckBox>(a, "mailCheck").Checked = true;
+			Driver.Answer(m => Driver.Close(m, DialogResult.OK));
+			Driver.Click(a, "OK_Click");
+			Assert.Equal(DialogResult.None, a.DialogResult);
+			Assert.Null(a.fAlarmer);
+			Driver.Get<TextBox>(a, "mailTextBox").Text = "ops@example.org";
+			Driver.Click(a, "OK_Click");
+			Assert.Equal(DialogResult.OK, a.DialogResult);
+			Assert.Equal(new object[] { "backup", "HIGH", false, true, "ops@example.org" }, new object[] { a.fAlarmer, a.fSeverity, a.fEvent, a.fEmail, a.fEmails });
+			a.Dispose();
+		}
+
+		static void Sink(TcpListener l, List<string> mails)
+		{
+			try
+			{
+				while (true)
+					using (TcpClient c = l.AcceptTcpClient())
+					{
+						StreamReader r = new StreamReader(c.GetStream());
+						StreamWriter w = new StreamWriter(c.GetStream()) { AutoFlush = true, NewLine = "\r\n" };
+						w.WriteLine("220 sink");
+						string line, mail = null;
+						while ((line = r.ReadLine()) != null && !line.StartsWith("QUIT"))
+						{
+							if (mail != null && line != ".")
+							{
+								mail += line + "\n";
+								continue;
+							}
+							if (line == ".")
+							{
+								lock (mails) mails.Add(mail);
+								mail = null;
+							}
+							if (line.StartsWith("DATA"))
+								mail = "";
+							w.WriteLine(mail == "" ? "354 go on" : "250 ok");
+						}
+						w.WriteLine("221 bye");
+					}
+			}
+			catch (Exception)
+			{
+				// the listener was stopped
+			}
+		}
+
+		[Fact]
+		public void NewAlarmsGoToTheEventLogAndByMailWhenAFilterTakesTheirAlarmerAndLevel()
+		{
+			string log = Driver.NewFolder(), prim = Driver.NewFolder();
+			Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + log);
+			List<string> mails = new List<string>();
+			TcpListener sink = new TcpListener(IPAddress.Parse("127.0.0.25"), 25);
+			sink.Start();
+			new Thread(() => Sink(sink, mails)) { IsBackground = true }.Start();
+			Giraffe g = NewGiraffe(prim);
+			Driver.Set(g, "SMTPServer", "127.0.0.25");
+			Driver.Set(g, "eventAlarmers", new[] { "backup", "backup", "BACKUP" });
+			Driver.Set(g, "eventSeveritys", new[] { "HIGH", "MEDIUM", "LOW" });
+			Driver.Set(g, "mailAlarmers", new[] { "backup" });
+			Driver.Set(g, "mailSeveritys", new[] { "MEDIUM" });
+			Driver.Set(g, "mailAddresses", new[] { "ops@example.org" });
+			foreach (string s in new[] { "LOW", "MEDIUM", "HIGH" })
+				Driver.Run("AlarmWriter.exe", prim, "backup", "Backup " + s, s);
+			Driver.Run("AlarmWriter.exe", prim, "disk", "Disk full", "HIGH");
+			Driver.Call(g, "startAlarmReader");
+			string dir = Path.Combine(log, "GiraffeLog");
+			Until(() => Directory.Exists(dir) && Directory.GetFiles(dir).Length == 6 && mails.Count == 2);
+			StopReader(g);
+			sink.Stop();
+			string[] entries = Directory.GetFiles(dir).Select(File.ReadAllText).ToArray();
+			Assert.Equal(new[] { 1, 2, 3 }, new[] { "LOW", "MEDIUM", "HIGH" }.Select(s => entries.Count(e => e.Contains("Backup " + s))));
+			Assert.Equal(new[] { 0, 1, 1 }, new[] { "LOW", "MEDIUM", "HIGH" }.Select(s => mails.Count(m => m.Contains("Backup " + s))));
+			Assert.All(mails, m => Assert.Contains("To: <ops@example.org>", m));
 		}
 	}
 }
