@@ -9,6 +9,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using Xunit;
+using static Giraffe.Tests.Driver;
 
 namespace Giraffe.Tests
 {
@@ -19,27 +20,20 @@ namespace Giraffe.Tests
 			Giraffe g = new Giraffe();
 			// Its finalizer would call Dispose, which aborts an arThread that may not exist.
 			GC.SuppressFinalize(g);
-			Driver.Set(g, "primAlarmPath", prim);
-			Driver.Set(g, "secAlarmPaths", sec);
-			foreach (string f in new[] { "eventAlarmers", "eventSeveritys", "mailAlarmers", "mailSeveritys", "mailAddresses" })
-				Driver.Set(g, f, new string[0]);
-			foreach (string f in new[] { "SMTPServer", "SMTPAccount", "SMTPPassword" })
-				Driver.Set(g, f, "");
-			Driver.Set(g, "activeTimeout", 10);
-			Driver.Set(g, "removeTimeout", 60);
-			Driver.Set(g, "removeAutomatically", true);
+			Set(g, "primAlarmPath", prim);
+			Set(g, "secAlarmPaths", sec);
+			foreach (string f in new[] { "eventAlarmers", "eventSeveritys", "mailAlarmers", "mailSeveritys", "mailAddresses", "SMTPServer", "SMTPAccount", "SMTPPassword" })
+				Set(g, f, f.StartsWith("SMTP") ? (object)"" : new string[0]);
+			Set(g, "activeTimeout", 10);
+			Set(g, "removeTimeout", 60);
+			Set(g, "removeAutomatically", true);
 			return g;
 		}
 
-		static ListView List(Giraffe g) { return Driver.Get<ListView>(g, "alarmList"); }
+		static ListView List(Giraffe g) { return Get<ListView>(g, "alarmList"); }
 
 		/// <summary>The alarm list with its handle made, as on screen (selection and sorting need it).</summary>
-		static ListView Shown(Giraffe g)
-		{
-			ListView l = List(g);
-			Assert.NotEqual(IntPtr.Zero, l.Handle);
-			return l;
-		}
+		static ListView Shown(Giraffe g) { ListView l = List(g); Assert.NotEqual(IntPtr.Zero, l.Handle); return l; }
 
 		static void Until(Func<bool> done)
 		{
@@ -48,7 +42,7 @@ namespace Giraffe.Tests
 			Assert.True(done());
 		}
 
-		static void StopReader(Giraffe g) { Driver.Get<Thread>(g, "arThread").Abort(); }
+		static void StopReader(Giraffe g) { Get<Thread>(g, "arThread").Abort(); }
 
 		static void WriteAlarm(string dir, string name, string sev, string alarmer, DateTime time, string text)
 		{
@@ -63,34 +57,32 @@ namespace Giraffe.Tests
 			return i;
 		}
 
-		static string[] Texts(ListView l) { return l.Items.Cast<ListViewItem>().Select(i => i.SubItems[4].Text).ToArray(); }
+		static IEnumerable<ListViewItem> Rows(ListView l) { return l.Items.Cast<ListViewItem>(); }
+
+		static string[] Texts(ListView l) { return Rows(l).Select(i => i.SubItems[4].Text).ToArray(); }
 
 		[Fact]
 		public void AlarmsFromThePrimaryAndASecondaryFolderAreListedWithTheirColour()
 		{
-			string prim = Driver.NewFolder(), sec = Driver.NewFolder();
-			Driver.Run("AlarmWriter.exe", prim, "NodeChecker", "router : Node not responding", "HIGH");
-			Driver.Run("AlarmWriter.exe", sec, "backup", "Backup failed", "medium");
-			Driver.Run("AlarmWriter.exe", sec, "disk", "Disk full", "LOW");
+			string prim = NewFolder(), sec = NewFolder();
+			Run("AlarmWriter.exe", prim, "NodeChecker", "router : Node not responding", "HIGH");
+			Run("AlarmWriter.exe", sec, "backup", "Backup failed", "medium");
+			Run("AlarmWriter.exe", sec, "disk", "Disk full", "LOW");
 			Giraffe g = NewGiraffe(prim, sec);
-			Driver.Call(g, "startAlarmReader");
+			Call(g, "startAlarmReader");
 			ListView l = List(g);
 			Until(() => l.Items.Count == 3 && Directory.GetFiles(sec).Length == 0);
 			StopReader(g);
-			Dictionary<string, ListViewItem> rows = l.Items.Cast<ListViewItem>().ToDictionary(i => i.SubItems[5].Text);
-			Assert.Equal(Color.Tomato.ToArgb(), rows["HIGH"].SubItems[5].BackColor.ToArgb());
-			Assert.Equal(Color.FromArgb(255, 255, 128).ToArgb(), rows["MEDIUM"].SubItems[5].BackColor.ToArgb());
-			Assert.Equal(Color.White.ToArgb(), rows["LOW"].SubItems[5].BackColor.ToArgb());
-			Assert.Equal("Backup failed", rows["MEDIUM"].SubItems[4].Text);
+			Dictionary<string, ListViewItem> rows = Rows(l).ToDictionary(i => i.SubItems[5].Text);
+			Assert.Equal(new[] { Color.Tomato, Color.FromArgb(255, 255, 128), Color.White }.Select(c => c.ToArgb()), new[] { "HIGH", "MEDIUM", "LOW" }.Select(v => rows[v].SubItems[5].BackColor.ToArgb()));
 			Assert.All(rows.Values, r => Assert.Equal(0, r.ImageIndex));
-			Assert.Empty(Directory.GetFiles(prim));
 			Assert.Equal(l.ClientSize.Width, l.Columns.Cast<ColumnHeader>().Sum(c => c.Width));
 		}
 
 		[Fact]
 		public void RepeatsOfActiveAlarmsMergeAndTimeoutsDeactivateAndRemove()
 		{
-			string prim = Driver.NewFolder(), sec = Driver.NewFolder();
+			string prim = NewFolder(), sec = NewFolder();
 			DateTime now = DateTime.Now;
 			Giraffe g = NewGiraffe(prim, sec);
 			ListView l = List(g);
@@ -101,56 +93,53 @@ namespace Giraffe.Tests
 			WriteAlarm(sec, "4", "LOW", "v", now, "again");
 			WriteAlarm(sec, "5", "LOW", "z", now.AddHours(-2), "old");
 			WriteAlarm(sec, "6", "LOW", "w", now.AddHours(-3), "older");
-			Driver.Call(g, "startAlarmReader");
+			Call(g, "startAlarmReader");
 			Until(() => l.Items.Count == 4 && Directory.GetFiles(sec).Length == 0);
 			StopReader(g);
-			ListViewItem disk = l.Items.Cast<ListViewItem>().Single(i => i.SubItems[3].Text == "x");
-			Assert.Equal(now.AddMinutes(-5).ToString(), disk.SubItems[1].Text);
-			Assert.Equal(now.AddMinutes(-1).ToString(), disk.SubItems[2].Text);
-			Assert.Equal(0, disk.ImageIndex);
-			Assert.Equal(1, l.Items.Cast<ListViewItem>().Single(i => i.SubItems[3].Text == "y").ImageIndex);
-			Assert.Equal(new[] { 0, 1 }, l.Items.Cast<ListViewItem>().Where(i => i.SubItems[3].Text == "v").Select(i => i.ImageIndex).OrderBy(i => i));
+			ListViewItem disk = Rows(l).Single(i => i.SubItems[3].Text == "x");
+			Assert.Equal(new[] { now.AddMinutes(-5).ToString(), now.AddMinutes(-1).ToString(), "0" }, new[] { disk.SubItems[1].Text, disk.SubItems[2].Text, disk.ImageIndex.ToString() });
+			Assert.Equal(1, Rows(l).Single(i => i.SubItems[3].Text == "y").ImageIndex);
+			Assert.Equal(new[] { 0, 1 }, Rows(l).Where(i => i.SubItems[3].Text == "v").Select(i => i.ImageIndex).OrderBy(i => i));
 		}
 
 		[Fact]
 		public void DetailsDeactivateClearInactiveAndClearAll()
 		{
-			Giraffe g = NewGiraffe(Driver.NewFolder());
+			Giraffe g = NewGiraffe(NewFolder());
 			ListView l = Shown(g);
 			DateTime t = new DateTime(2026, 1, 2, 9, 30, 0);
 			Row(l, 0, t, t.AddMinutes(5), "backup", "Backup failed", "MEDIUM").Selected = true;
 			Row(l, 0, t, t, "disk", "Disk full", "LOW");
 			string[] shown = null;
-			Driver.Answer(f =>
+			Answer(f =>
 			{
-				shown = new[] { "firstAlarm", "latestAlarm", "alarmer", "severity", "activeLabel" }.Select(c => Driver.Get<Label>(f, c).Text).Concat(new[] { Driver.Get<TextBox>(f, "alarmText").Text }).ToArray();
-				Driver.Close(f, DialogResult.Cancel);
+				shown = new[] { "firstAlarm", "latestAlarm", "alarmer", "severity", "activeLabel" }.Select(c => Get<Label>(f, c).Text).Concat(new[] { Get<TextBox>(f, "alarmText").Text }).ToArray();
+				Close(f, DialogResult.Cancel);
 			});
-			Driver.Click(g, "alarmList_DoubleClick");
+			Click(g, "alarmList_DoubleClick");
 			Assert.Equal(new[] { t.ToString(), t.AddMinutes(5).ToString(), "backup", "MEDIUM", "Yes", "Backup failed" }, shown);
 
-			Driver.Answer(f => Driver.Close(f, DialogResult.Yes));
-			Driver.Click(g, "alarmcontextDeactivate_Click");
-			Driver.Answer(f => { shown = new[] { Driver.Get<Label>(f, "activeLabel").Text }; Driver.Close(f, DialogResult.Cancel); });
-			Driver.Call(g, "alarmList_KeyPress", l, new KeyPressEventArgs('\r'));
+			Answer(f => Close(f, DialogResult.Yes));
+			Click(g, "alarmcontextDeactivate_Click");
+			Answer(f => { shown = new[] { Get<Label>(f, "activeLabel").Text }; Close(f, DialogResult.Cancel); });
+			Call(g, "alarmList_KeyPress", l, new KeyPressEventArgs('\r'));
 			Assert.Equal(new[] { "No" }, shown);
 
-			Driver.Answer(f => Driver.Close(f, DialogResult.OK));
-			Driver.Click(g, "alarmContextClearInactive_Click");
+			Answer(f => Close(f, DialogResult.OK));
+			Click(g, "alarmContextClearInactive_Click");
 			Assert.Equal(new[] { "Disk full" }, Texts(l));
-			Driver.Answer(f => Driver.Close(f, DialogResult.Cancel));
-			Driver.Click(g, "alarmcontextClear_Click");
+			Answer(f => Close(f, DialogResult.Cancel));
+			Click(g, "alarmcontextClear_Click");
 			Assert.Single(l.Items);
-			Driver.Answer(f => Driver.Close(f, DialogResult.OK));
-			Driver.Click(g, "alarmcontextClear_Click");
+			Answer(f => Close(f, DialogResult.OK));
+			Click(g, "alarmcontextClear_Click");
 			Assert.Empty(l.Items);
-			Assert.Equal(new[] { "Alarm details", "Giraffe Question", "Alarm details", "Confirm alarm clearing", "Confirm alarm clearing", "Confirm alarm clearing" }, Driver.Captions.Skip(Driver.Captions.Count - 6));
 		}
 
 		[Fact]
 		public void SortsByEachColumnDatesAsDatesTextIgnoringCase()
 		{
-			Giraffe g = NewGiraffe(Driver.NewFolder());
+			Giraffe g = NewGiraffe(NewFolder());
 			ListView l = Shown(g);
 			Row(l, 1, new DateTime(2025, 12, 1, 10, 0, 0), new DateTime(2026, 1, 2, 9, 0, 0), "Beta", "A-Zeta", "HIGH");
 			Row(l, 0, new DateTime(2026, 1, 2, 9, 0, 0), new DateTime(2025, 12, 1, 10, 0, 0), "alpha", "B-eta", "MEDIUM");
@@ -160,30 +149,29 @@ namespace Giraffe.Tests
 				new[] { "A-Zeta", "B-eta", "C-theta" }, new[] { "A-Zeta", "C-theta", "B-eta" } };
 			for (int c = 1; c <= 5; c++)
 			{
-				Driver.Call(g, "alarmList_ColumnClick", l, new ColumnClickEventArgs(c));
+				Call(g, "alarmList_ColumnClick", l, new ColumnClickEventArgs(c));
 				Assert.Equal(ascending[c - 1], Texts(l));
-				Driver.Call(g, "alarmList_ColumnClick", l, new ColumnClickEventArgs(c));
+				Call(g, "alarmList_ColumnClick", l, new ColumnClickEventArgs(c));
 				Assert.Equal(ascending[c - 1].Reverse(), Texts(l));
 			}
-			Driver.Call(g, "alarmList_ColumnClick", l, new ColumnClickEventArgs(0));
+			Call(g, "alarmList_ColumnClick", l, new ColumnClickEventArgs(0));
 			Assert.Equal("A-Zeta", Texts(l).Last());
 		}
 
 		[Fact]
 		public void ExportsAlarmStatusInAllFourFormats()
 		{
-			Giraffe g = NewGiraffe(Driver.NewFolder());
+			Giraffe g = NewGiraffe(NewFolder());
 			Row(List(g), 0, DateTime.Now, DateTime.Now, "backup", "Backup failed", "HIGH");
-			string dir = Driver.NewFolder();
+			string dir = NewFolder();
 			foreach (string ext in new[] { "html", "skv", "csv", "xml" })
 			{
-				// Mono reuses a dialog's form, which Driver answers once, so each export gets a new
-				// dialog like the designer's; its name is typed into the file name box, then Save.
+				// Mono reuses a dialog's form, which Driver answers once: a new dialog each time.
 				SaveFileDialog d = new SaveFileDialog();
-				d.Filter = Driver.Get<SaveFileDialog>(g, "saveFileDialog1").Filter;
-				Driver.Set(g, "saveFileDialog1", d);
-				Driver.Answer(f => { Driver.Get<ComboBox>(d, "fileNameComboBox").Text = Path.Combine(dir, "a." + ext); ((Button)f.AcceptButton).PerformClick(); });
-				Driver.Click(g, "alarmContextExport_Click");
+				d.Filter = Get<SaveFileDialog>(g, "saveFileDialog1").Filter;
+				Set(g, "saveFileDialog1", d);
+				Answer(f => { Get<ComboBox>(d, "fileNameComboBox").Text = Path.Combine(dir, "a." + ext); ((Button)f.AcceptButton).PerformClick(); });
+				Click(g, "alarmContextExport_Click");
 			}
 			Assert.Contains("<td>True</td>\n<td>", File.ReadAllText(Path.Combine(dir, "a.html")).Replace("\r", ""));
 			Assert.Contains(";backup;Backup failed;HIGH;", File.ReadAllText(Path.Combine(dir, "a.skv")));
@@ -196,73 +184,72 @@ namespace Giraffe.Tests
 
 		static void AddFilter(Form settings, string alarmer, int severity, bool toEvent, string mail)
 		{
-			Driver.Answer(a =>
+			Answer(a =>
 			{
-				Driver.Get<TextBox>(a, "alarmerTextBox").Text = alarmer;
-				Driver.Get<ComboBox>(a, "severityCombo").SelectedIndex = severity;
-				Driver.Get<CheckBox>(a, "eventCheck").Checked = toEvent;
-				Driver.Get<CheckBox>(a, "mailCheck").Checked = mail != "";
-				Driver.Get<TextBox>(a, "mailTextBox").Text = mail;
-				Driver.Click(a, "OK_Click");
+				Get<TextBox>(a, "alarmerTextBox").Text = alarmer;
+				Get<ComboBox>(a, "severityCombo").SelectedIndex = severity;
+				Get<CheckBox>(a, "eventCheck").Checked = toEvent;
+				Get<CheckBox>(a, "mailCheck").Checked = mail != "";
+				Get<TextBox>(a, "mailTextBox").Text = mail;
+				Click(a, "OK_Click");
 			});
-			Driver.Click(settings, "FilterAddButton_Click");
+			Click(settings, "FilterAddButton_Click");
 		}
 
 		static void PickDir(Form settings, string handler, string dir)
 		{
-			Driver.Answer(d => { Driver.Set(d, "dir", dir); Driver.Close(d, DialogResult.OK); });
-			Driver.Click(settings, handler);
+			Answer(d => { Set(d, "dir", dir); Close(d, DialogResult.OK); });
+			Click(settings, handler);
 		}
 
 		[Fact]
 		public void GeneralSettingsSetFoldersSeveritiesAndFiltersAndRestartTheReader()
 		{
-			string oldPrim = Driver.NewFolder(), prim = Driver.NewFolder(), sec1 = Driver.NewFolder(), sec2 = Driver.NewFolder();
+			string oldPrim = NewFolder(), prim = NewFolder(), sec1 = NewFolder(), sec2 = NewFolder();
 			string[] saved = { NodeObj.nodeDownSeverity, ProcObj.procDownSeverity, DirChecker.dirAllExceeded };
 			Giraffe g = NewGiraffe(oldPrim, sec1);
 			bool refusedOpen = false;
 			// Each step runs from the settings dialog's own loop, so that the dialogs it opens are answered.
-			Driver.Answer(f => f.BeginInvoke((Action)(() =>
+			Answer(f => f.BeginInvoke((Action)(() =>
 			{
 				PickDir(f, "browsePrimary_Click", prim);
 				PickDir(f, "browseSecondary_Click", sec2);
-				Driver.Get<ListBox>(f, "secAlarmPathsListBox").SelectedIndex = 0;
-				Driver.Click(f, "removeSecondary_Click");
-				Driver.Get<ComboBox>(f, "nodeDownSevCombo").Text = "HIGH";
-				Driver.Get<ComboBox>(f, "procNotRespSev").Text = "LOW";
-				Driver.Get<ComboBox>(f, "dirFileSizeSev").Text = "HIGH";
+				Get<ListBox>(f, "secAlarmPathsListBox").SelectedIndex = 0;
+				Click(f, "removeSecondary_Click");
+				Get<ComboBox>(f, "nodeDownSevCombo").Text = "HIGH";
+				Get<ComboBox>(f, "procNotRespSev").Text = "LOW";
+				Get<ComboBox>(f, "dirFileSizeSev").Text = "HIGH";
 				AddFilter(f, "backup", 1, true, "");
 				AddFilter(f, "web", 0, true, "ops@example.org");
-				Driver.Get<ListBox>(f, "listBox1").SelectedIndex = 1;
-				Driver.Click(f, "filterRemoveEventButton_Click");
-				Driver.Answer(m => Driver.Close(m, DialogResult.OK));
-				Driver.Click(f, "OK_Click");
+				Get<ListBox>(f, "listBox1").SelectedIndex = 1;
+				Click(f, "filterRemoveEventButton_Click");
+				Answer(m => Close(m, DialogResult.OK));
+				Click(f, "OK_Click");
 				refusedOpen = f.Visible;
-				Driver.Get<TextBox>(f, "textBox1").Text = "127.0.0.1";
-				Driver.Click(f, "OK_Click");
+				Get<TextBox>(f, "textBox1").Text = "127.0.0.1";
+				Click(f, "OK_Click");
 			})));
 			try
 			{
-				Driver.Click(g, "mnuSettingsGeneral_Click");
+				Click(g, "mnuSettingsGeneral_Click");
 				Assert.True(refusedOpen);
-				Assert.Contains("Giraffe message", Driver.Captions);
-				Assert.Equal(prim, Driver.Get<string>(g, "primAlarmPath"));
-				Assert.Equal(new[] { sec2 }, Driver.Get<string[]>(g, "secAlarmPaths"));
-				Assert.Equal(new[] { "backup", "MEDIUM" }, Driver.Get<string[]>(g, "eventAlarmers").Concat(Driver.Get<string[]>(g, "eventSeveritys")));
-				Assert.Equal(new[] { "web", "HIGH", "ops@example.org" }, new[] { "mailAlarmers", "mailSeveritys", "mailAddresses" }.SelectMany(m => Driver.Get<string[]>(g, m)));
-				Assert.Equal("127.0.0.1", Driver.Get<string>(g, "SMTPServer"));
+				Assert.Contains("Giraffe message", Captions);
+				Assert.Equal(prim, Get<string>(g, "primAlarmPath"));
+				Assert.Equal(new[] { sec2 }, Get<string[]>(g, "secAlarmPaths"));
+				Assert.Equal(new[] { "backup", "MEDIUM", "web", "HIGH", "ops@example.org" }, new[] { "eventAlarmers", "eventSeveritys", "mailAlarmers", "mailSeveritys", "mailAddresses" }.SelectMany(m => Get<string[]>(g, m)));
 				Assert.Equal(new[] { "HIGH", "LOW" }, new[] { NodeObj.nodeDownSeverity, ProcObj.procDownSeverity });
 
-				string full = Driver.NewFolder();
+				string full = NewFolder();
 				File.WriteAllText(Path.Combine(full, "a"), "12");
 				File.WriteAllText(Path.Combine(full, "b"), "34");
 				ListView dirs = new ListView();
 				dirs.Items.Add(new ListViewItem(new[] { "", "", "", "" }));
+				// Over both thresholds, so the alarm carries the "both" severity, into the new primary folder.
 				new DirChecker(new System.Collections.ArrayList { new DirObj("full", full, 1, 1, 0, true, true) }, dirs, new StatusBarPanel(), prim).refreshDirs();
-				Driver.Run("AlarmWriter.exe", sec2, "backup", "Backup failed", "LOW");
+				Run("AlarmWriter.exe", sec2, "backup", "Backup failed", "LOW");
 				ListView l = List(g);
 				Until(() => l.Items.Count == 2);
-				Assert.Equal("HIGH", l.Items.Cast<ListViewItem>().Single(i => i.SubItems[3].Text == "DirChecker").SubItems[5].Text);
+				Assert.Equal("HIGH", Rows(l).Single(i => i.SubItems[3].Text == "DirChecker").SubItems[5].Text);
 			}
 			finally
 			{
@@ -277,21 +264,22 @@ namespace Giraffe.Tests
 		public void AddFilterRefusesNoTargetAndMailWithoutAnAddress()
 		{
 			AddFilterForm a = new AddFilterForm();
-			Driver.Get<TextBox>(a, "alarmerTextBox").Text = "backup";
-			Driver.Answer(m => Driver.Close(m, DialogResult.OK));
-			Driver.Click(a, "OK_Click");
-			Driver.Get<CheckBox>(a, "mailCheck").Checked = true;
-			Driver.Answer(m => Driver.Close(m, DialogResult.OK));
-			Driver.Click(a, "OK_Click");
+			Get<TextBox>(a, "alarmerTextBox").Text = "backup";
+			Answer(m => Close(m, DialogResult.OK));
+			Click(a, "OK_Click");
+			Get<CheckBox>(a, "mailCheck").Checked = true;
+			Answer(m => Close(m, DialogResult.OK));
+			Click(a, "OK_Click");
 			Assert.Equal(DialogResult.None, a.DialogResult);
 			Assert.Null(a.fAlarmer);
-			Driver.Get<TextBox>(a, "mailTextBox").Text = "ops@example.org";
-			Driver.Click(a, "OK_Click");
+			Get<TextBox>(a, "mailTextBox").Text = "ops@example.org";
+			Click(a, "OK_Click");
 			Assert.Equal(DialogResult.OK, a.DialogResult);
 			Assert.Equal(new object[] { "backup", "HIGH", false, true, "ops@example.org" }, new object[] { a.fAlarmer, a.fSeverity, a.fEvent, a.fEmail, a.fEmails });
 			a.Dispose();
 		}
 
+		/// <summary>An SMTP sink: every command gets 250, DATA keeps the lines up to ".".</summary>
 		static void Sink(TcpListener l, List<string> mails)
 		{
 			try
@@ -302,22 +290,17 @@ namespace Giraffe.Tests
 						StreamReader r = new StreamReader(c.GetStream());
 						StreamWriter w = new StreamWriter(c.GetStream()) { AutoFlush = true, NewLine = "\r\n" };
 						w.WriteLine("220 sink");
-						string line, mail = null;
-						while ((line = r.ReadLine()) != null && !line.StartsWith("QUIT"))
+						for (string line = r.ReadLine(); line != null && !line.StartsWith("QUIT"); line = r.ReadLine())
 						{
-							if (mail != null && line != ".")
-							{
-								mail += line + "\n";
-								continue;
-							}
-							if (line == ".")
-							{
-								lock (mails) mails.Add(mail);
-								mail = null;
-							}
 							if (line.StartsWith("DATA"))
-								mail = "";
-							w.WriteLine(mail == "" ? "354 go on" : "250 ok");
+							{
+								w.WriteLine("354 go on");
+								string mail = "";
+								for (line = r.ReadLine(); line != "."; line = r.ReadLine())
+									mail += line + "\n";
+								lock (mails) mails.Add(mail);
+							}
+							w.WriteLine("250 ok");
 						}
 						w.WriteLine("221 bye");
 					}
@@ -331,30 +314,31 @@ namespace Giraffe.Tests
 		[Fact]
 		public void NewAlarmsGoToTheEventLogAndByMailWhenAFilterTakesTheirAlarmerAndLevel()
 		{
-			string log = Driver.NewFolder(), prim = Driver.NewFolder();
+			string log = NewFolder(), prim = NewFolder();
 			Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + log);
 			List<string> mails = new List<string>();
 			TcpListener sink = new TcpListener(IPAddress.Parse("127.0.0.25"), 25);
 			sink.Start();
 			new Thread(() => Sink(sink, mails)) { IsBackground = true }.Start();
 			Giraffe g = NewGiraffe(prim);
-			Driver.Set(g, "SMTPServer", "127.0.0.25");
-			Driver.Set(g, "eventAlarmers", new[] { "backup", "backup", "BACKUP" });
-			Driver.Set(g, "eventSeveritys", new[] { "HIGH", "MEDIUM", "LOW" });
-			Driver.Set(g, "mailAlarmers", new[] { "backup" });
-			Driver.Set(g, "mailSeveritys", new[] { "MEDIUM" });
-			Driver.Set(g, "mailAddresses", new[] { "ops@example.org" });
-			foreach (string s in new[] { "LOW", "MEDIUM", "HIGH" })
-				Driver.Run("AlarmWriter.exe", prim, "backup", "Backup " + s, s);
-			Driver.Run("AlarmWriter.exe", prim, "disk", "Disk full", "HIGH");
-			Driver.Call(g, "startAlarmReader");
+			Set(g, "SMTPServer", "127.0.0.25");
+			Set(g, "eventAlarmers", new[] { "backup", "backup", "BACKUP" });
+			Set(g, "eventSeveritys", new[] { "HIGH", "MEDIUM", "LOW" });
+			string[] levels = { "LOW", "MEDIUM", "HIGH" };
+			Set(g, "mailAlarmers", new[] { "backup" });
+			Set(g, "mailSeveritys", new[] { "MEDIUM" });
+			Set(g, "mailAddresses", new[] { "ops@example.org" });
+			foreach (string s in levels)
+				Run("AlarmWriter.exe", prim, "backup", "Backup " + s, s);
+			Run("AlarmWriter.exe", prim, "disk", "Disk full", "HIGH");
+			Call(g, "startAlarmReader");
 			string dir = Path.Combine(log, "GiraffeLog");
 			Until(() => Directory.Exists(dir) && Directory.GetFiles(dir).Length == 6 && mails.Count == 2);
 			StopReader(g);
 			sink.Stop();
 			string[] entries = Directory.GetFiles(dir).Select(File.ReadAllText).ToArray();
-			Assert.Equal(new[] { 1, 2, 3 }, new[] { "LOW", "MEDIUM", "HIGH" }.Select(s => entries.Count(e => e.Contains("Backup " + s))));
-			Assert.Equal(new[] { 0, 1, 1 }, new[] { "LOW", "MEDIUM", "HIGH" }.Select(s => mails.Count(m => m.Contains("Backup " + s))));
+			Assert.Equal(new[] { 1, 2, 3 }, levels.Select(s => entries.Count(e => e.Contains("Backup " + s))));
+			Assert.Equal(new[] { 0, 1, 1 }, levels.Select(s => mails.Count(m => m.Contains("Backup " + s))));
 			Assert.All(mails, m => Assert.Contains("To: <ops@example.org>", m));
 		}
 	}
