@@ -334,8 +334,8 @@ namespace Giraffe
         {
             if (DialogResult.OK == MessageBox.Show(this, "Really clear all inactive alarms?\nThere is no way to undo this action!", "Confirm alarm clearing", MessageBoxButtons.OKCancel))
             {
-                // Items are removed while alarmList.Items is being enumerated with foreach.
-                foreach (System.Windows.Forms.ListViewItem item in alarmList.Items)
+                // A copy is enumerated, as removing from alarmList.Items skips the next item.
+                foreach (System.Windows.Forms.ListViewItem item in new System.Collections.ArrayList(alarmList.Items))
                 {
                     if (item.ImageIndex == 1)
                     {

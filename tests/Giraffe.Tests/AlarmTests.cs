@@ -17,9 +17,7 @@ namespace Giraffe.Tests
 	{
 		static Giraffe NewGiraffe(string prim, params string[] sec)
 		{
-			Giraffe g = new Giraffe();
-			// Its finalizer would call Dispose, which aborts an arThread that may not exist.
-			GC.SuppressFinalize(g);
+			Giraffe g = Driver.NewGiraffe();
 			Set(g, "primAlarmPath", prim);
 			Set(g, "secAlarmPaths", sec);
 			foreach (string f in new[] { "eventAlarmers", "eventSeveritys", "mailAlarmers", "mailSeveritys", "mailAddresses", "SMTPServer", "SMTPAccount", "SMTPPassword" })
