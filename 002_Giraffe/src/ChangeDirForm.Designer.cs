@@ -91,15 +91,15 @@ namespace Giraffe
 			// 
 			this.dirPath.Location = new System.Drawing.Point(104, 80);
 			this.dirPath.Name = "dirPath";
-			this.dirPath.Size = new System.Drawing.Size(200, 20);
+			this.dirPath.Size = new System.Drawing.Size(192, 20);
 			this.dirPath.TabIndex = 1;
 			this.dirPath.Text = "";
 			// 
 			// browse
 			// 
-			this.browse.Location = new System.Drawing.Point(308, 80);
+			this.browse.Location = new System.Drawing.Point(304, 78);
 			this.browse.Name = "browse";
-			this.browse.Size = new System.Drawing.Size(28, 20);
+			this.browse.Size = new System.Drawing.Size(32, 24);
 			this.browse.TabIndex = 2;
 			this.browse.Text = "...";
 			this.browse.Click += new System.EventHandler(this.browse_Click);
@@ -135,7 +135,6 @@ namespace Giraffe
 			this.dirThresholdFiles.Name = "dirThresholdFiles";
 			this.dirThresholdFiles.Size = new System.Drawing.Size(96, 20);
 			this.dirThresholdFiles.TabIndex = 4;
-			this.dirThresholdFiles.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			// 
 			// sizealarmCheck
 			// 
@@ -168,7 +167,6 @@ namespace Giraffe
 			this.dirThresholdSize.Name = "dirThresholdSize";
 			this.dirThresholdSize.Size = new System.Drawing.Size(96, 20);
 			this.dirThresholdSize.TabIndex = 6;
-			this.dirThresholdSize.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			// 
 			// byteCombo
 			// 
@@ -204,7 +202,6 @@ namespace Giraffe
 			this.dirSearchDepth.Name = "dirSearchDepth";
 			this.dirSearchDepth.Size = new System.Drawing.Size(56, 20);
 			this.dirSearchDepth.TabIndex = 8;
-			this.dirSearchDepth.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			// 
 			// OK
 			// 
