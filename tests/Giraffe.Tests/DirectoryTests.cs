@@ -11,9 +11,7 @@ namespace Giraffe.Tests
 	{
 		static Giraffe NewGiraffe()
 		{
-			Giraffe g = new Giraffe();
-			// its Dispose aborts arThread, which only Giraffe_Load creates
-			GC.SuppressFinalize(g);
+			Giraffe g = Driver.NewGiraffe();
 			Driver.Set(g, "dirArrayList", new ArrayList());
 			Driver.Set(g, "primAlarmPath", Driver.NewFolder());
 			return g;
