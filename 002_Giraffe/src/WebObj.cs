@@ -78,10 +78,8 @@ namespace Giraffe
 						chksum = (ushort)(chksum + (byte)c);
 					}
 				}
-				if (!(chksum == expectedchksum))
-				{
-					chksumChanged = true;
-				}
+				reachable = true;
+				chksumChanged = !(chksum == expectedchksum);
 				return true;
 			}
 			catch (WebException)
