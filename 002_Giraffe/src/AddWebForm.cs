@@ -171,7 +171,6 @@ namespace Giraffe
 			this.expectedChksum.Name = "expectedChksum";
 			this.expectedChksum.Size = new System.Drawing.Size(80, 20);
 			this.expectedChksum.TabIndex = 4;
-			this.expectedChksum.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			// 
 			// getChksum
 			// 

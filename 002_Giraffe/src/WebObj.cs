@@ -78,6 +78,8 @@ namespace Giraffe
 						chksum = (ushort)(chksum + (byte)c);
 					}
 				}
+				// An open reader keeps one of the two connections allowed per host.
+				reader.Close();
 				reachable = true;
 				chksumChanged = !(chksum == expectedchksum);
 				return true;

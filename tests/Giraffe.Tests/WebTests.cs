@@ -205,6 +205,31 @@ namespace Giraffe.Tests
 			Assert.False(wo.chksumChanged);
 		}
 
+		/// <summary>Each read gives its connection back, or a third check on a host waits for ever.</summary>
+		[Fact]
+		public void ReadsInARowFromPythonsServerDoNotWait()
+		{
+			string dir = Driver.NewFolder();
+			File.WriteAllText(Path.Combine(dir, "p.html"), "AB");
+			int port = FreePort();
+			System.Diagnostics.Process py = System.Diagnostics.Process.Start("python3", "-m http.server --bind 127.0.0.1 " + port + " --directory " + dir);
+			try
+			{
+				WebObj wo = new WebObj("p", "http://127.0.0.1:" + port + "/p.html", 131, true, true);
+				for (int i = 0; i < 50 && !(wo.update() && wo.reachable); i++)
+					Thread.Sleep(100);
+				Thread t = new Thread(delegate() { wo.update(); wo.update(); wo.update(); });
+				t.IsBackground = true;
+				t.Start();
+				Assert.True(t.Join(10000));
+				Assert.True(wo.reachable && !wo.chksumChanged);
+			}
+			finally
+			{
+				py.Kill();
+			}
+		}
+
 		[Fact]
 		public void ManagerChangesAWebTheDisplayAndTheInterval()
 		{
