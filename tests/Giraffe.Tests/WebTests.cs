@@ -50,6 +50,7 @@ namespace Giraffe.Tests
 		static Giraffe NewGiraffe(out string alarms)
 		{
 			Giraffe g = new Giraffe();
+			// its finalizer would run Dispose, which aborts an arThread never made here
 			GC.SuppressFinalize(g);
 			g.webArrayList = new ArrayList();
 			alarms = Driver.NewFolder();
