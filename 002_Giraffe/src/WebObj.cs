@@ -78,10 +78,10 @@ namespace Giraffe
 						chksum = (ushort)(chksum + (byte)c);
 					}
 				}
-				if (!(chksum == expectedchksum))
-				{
-					chksumChanged = true;
-				}
+				// An open reader keeps one of the two connections allowed per host.
+				reader.Close();
+				reachable = true;
+				chksumChanged = !(chksum == expectedchksum);
 				return true;
 			}
 			catch (WebException)
