@@ -49,9 +49,7 @@ namespace Giraffe.Tests
 
 		static Giraffe NewGiraffe(out string alarms)
 		{
-			Giraffe g = new Giraffe();
-			// its finalizer would run Dispose, which aborts an arThread never made here
-			GC.SuppressFinalize(g);
+			Giraffe g = Driver.NewGiraffe();
 			g.webArrayList = new ArrayList();
 			alarms = Driver.NewFolder();
 			Driver.Set(g, "primAlarmPath", alarms);
@@ -61,7 +59,7 @@ namespace Giraffe.Tests
 		/// <summary>Answers the next Add web dialog with a name and URL, checksum taken from the page.</summary>
 		static void AnswerAdd(string name, string url)
 		{
-			On(f =>
+			Driver.Answer(f =>
 			{
 				Driver.Get<TextBox>(f, "webName").Text = name;
 				Driver.Get<TextBox>(f, "webPath").Text = url;
@@ -75,12 +73,6 @@ namespace Giraffe.Tests
 		static void Later(Form f, Action act)
 		{
 			f.BeginInvoke(act);
-		}
-
-		/// <summary>Answers the next dialog; the dialog is never finalized, as that fails in Mono at unload.</summary>
-		static void On(Action<Form> act)
-		{
-			Driver.Answer(f => { GC.SuppressFinalize(f); act(f); });
 		}
 
 		static void Select(Giraffe g, int row)
@@ -116,13 +108,13 @@ namespace Giraffe.Tests
 			int shown = Driver.Captions.Count;
 			foreach (string[] bad in new[] { new[] { "", live }, new[] { "x", "" }, new[] { "dead", live } })
 			{
-				On(f =>
+				Driver.Answer(f =>
 				{
 					Driver.Get<TextBox>(f, "webName").Text = bad[0];
 					Driver.Get<TextBox>(f, "webPath").Text = bad[1];
 					Later(f, () => { Driver.Click(f, "OK_Click"); Driver.Close(f, DialogResult.Cancel); });
 				});
-				On(f => Driver.Close(f, DialogResult.OK));
+				Driver.Answer(f => Driver.Close(f, DialogResult.OK));
 				Driver.Click(g, "mnuWebsAdd_Click");
 			}
 			Assert.Equal(2, g.webNumberOfWebs);
@@ -133,7 +125,7 @@ namespace Giraffe.Tests
 			Driver.Click(g, "contextmenuCloneWeb_Click");
 			Assert.Equal("local_clone_0", ((WebObj)g.webArrayList[2]).name);
 
-			On(f =>
+			Driver.Answer(f =>
 			{
 				Driver.Get<ListBox>(f, "webList").SetSelected(0, true);
 				Driver.Click(f, "Remove_Click");
@@ -141,7 +133,7 @@ namespace Giraffe.Tests
 			});
 			Driver.Click(g, "mnuWebsRemove_Click");
 			Select(g, 1);
-			On(f => Driver.Close(f, DialogResult.OK));
+			Driver.Answer(f => Driver.Close(f, DialogResult.OK));
 			Driver.Click(g, "contextmenuRemoveWeb_Click");
 
 			Assert.Equal(1, g.webNumberOfWebs);
@@ -240,7 +232,7 @@ namespace Giraffe.Tests
 			Driver.Click(g, "mnuWebsAdd_Click");
 			AnswerAdd("two", dead + "two");
 			Driver.Click(g, "mnuWebsAdd_Click");
-			On(m => Later(m, () =>
+			Driver.Answer(m => Later(m, () =>
 			{
 				Driver.Get<ListBox>(m, "webListBox").SelectedIndex = 0;
 				Driver.Click(m, "webChange_Click");
@@ -250,7 +242,7 @@ namespace Giraffe.Tests
 				Driver.Close(m, DialogResult.OK);
 			}));
 			// a taken name is refused first
-			On(c => Later(c, () =>
+			Driver.Answer(c => Later(c, () =>
 			{
 				Driver.Get<TextBox>(c, "webName").Text = "two";
 				Driver.Click(c, "OK_Click");
@@ -259,7 +251,7 @@ namespace Giraffe.Tests
 				Driver.Get<CheckBox>(c, "alarmChksumCheck").Checked = false;
 				Driver.Click(c, "OK_Click");
 			}));
-			On(f => Driver.Close(f, DialogResult.OK));
+			Driver.Answer(f => Driver.Close(f, DialogResult.OK));
 			try
 			{
 				Driver.Click(g, "mnuWebsManager_Click");
@@ -294,7 +286,7 @@ namespace Giraffe.Tests
 				d.InitialDirectory = alarms;
 				Driver.Set(g, "saveFileDialog1", d);
 				// the dialog lists its folder on a thread of its own, which must be done before it closes
-				On(f =>
+				Driver.Answer(f =>
 				{
 					System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
 					t.Interval = 500;
