@@ -327,17 +327,17 @@ namespace Giraffe
 
 		private void mnuHelpContents_Click(object sender, System.EventArgs e)
 		{
-			Process.Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "help.html"));
+			explore(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "help.html"));
 		}
 
 		private void mnuHelpWeb_Click(object sender, System.EventArgs e)
 		{
-			Process.Start("http://www.giraffe.example/");
+			explore("http://www.giraffe.example/");
 		}
 
 		private void mnuHelpMail_Click(object sender, System.EventArgs e)
 		{
-			Process.Start("mailto:support@giraffe.example");
+			explore("mailto:support@giraffe.example");
 		}
 
 		private void mnuHelpAbout_Click(object sender, System.EventArgs e)

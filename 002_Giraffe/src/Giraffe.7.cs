@@ -203,7 +203,7 @@ namespace Giraffe
 		}
 
 		/// <summary>
-		/// Hands the folder to the system's file browser.
+		/// Hands a folder, page or address to the system's program for it.
 		/// </summary>
 		private void explore(string path)
 		{
