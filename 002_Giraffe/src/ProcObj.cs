@@ -47,10 +47,13 @@ namespace Giraffe
 			// equals the one in the object return TRUE meaning that the Process is currently running
 			
 				for (int i = 0 ; i < temp.Length ; i++){
+					// A process that ended after the list was taken cannot be read: skip it.
+					try{
 					if ((temp[i].ProcessName.ToLower() == this.processName.ToLower())){
 					 responding = true;
 						return true; // Return true if process is running
 					}
+					}catch (InvalidOperationException){}
 				}
 
 				// Return false if the proocess is not running
