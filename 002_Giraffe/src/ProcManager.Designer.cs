@@ -72,7 +72,7 @@ namespace Giraffe
 			this.procChange.Name = "procChange";
 			this.procChange.Size = new System.Drawing.Size(104, 32);
 			this.procChange.TabIndex = 3;
-			this.procChange.Text = "Change process settings";
+			this.procChange.Text = "Change process";
 			this.procChange.Click += new System.EventHandler(this.procChange_Click);
 			// 
 			// procListBox
@@ -123,7 +123,6 @@ namespace Giraffe
 			this.intervalValue.Name = "intervalValue";
 			this.intervalValue.Size = new System.Drawing.Size(72, 20);
 			this.intervalValue.TabIndex = 17;
-			this.intervalValue.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.intervalValue.Value = new System.Decimal(new int[] {
 																		30,
 																		0,
