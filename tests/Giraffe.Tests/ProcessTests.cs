@@ -37,14 +37,14 @@ namespace Giraffe.Tests
 			Driver.Call(f, "OK_Click", null, EventArgs.Empty);
 		}
 
-		/// <summary>Runs a step that opens a further dialog after the answer returns, so that the
-		/// driver can answer that dialog too.</summary>
 		/// <summary>Driver.Answer for a dialog that is then left unfinalized: the finalizer of an
 		/// owned form lays out its owner on the finalizer thread, which fails in GDI+ under Mono.</summary>
 		static void Answer(Action<Form> a) { Driver.Answer(f => { GC.SuppressFinalize(f); a(f); }); }
 
 		static void Ok(Form f) { Driver.Close(f, DialogResult.OK); }
 
+		/// <summary>Runs a step that opens a further dialog after the answer returns, so that the
+		/// driver can answer that dialog too.</summary>
 		static void Later(Form f, Action a) { f.BeginInvoke(a); }
 
 		[Fact]
