@@ -43,6 +43,8 @@ namespace Giraffe.Tests
 				if (f.Modal && f.Visible && !seen.Contains(f))
 				{
 					seen.Add(f);
+					// A file dialog shows the same form again next time.
+					f.FormClosed += delegate { seen.Remove(f); };
 					// A dialog finalized after its owner is gone fails inside Mono's Form.Dispose.
 					GC.SuppressFinalize(f);
 					Captions.Add(f.Text);

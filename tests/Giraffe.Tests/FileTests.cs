@@ -118,6 +118,7 @@ namespace Giraffe.Tests
 			Add(g, "big", Path.Combine(dir, "c"), "alarmSizeCheck", 1, 1);
 			FileObj.fileMissingSev = "HIGH";
 			FileObj.fileExceedsSev = "LOW";
+			FileObj.filePresentSev = "MEDIUM";
 			try
 			{
 				Run(g, "mnuViewRefreshFiles_Click");

@@ -13,8 +13,7 @@ namespace Giraffe.Tests
 
 		static Giraffe NewGiraffe(string alarms, params ProcObj[] procs)
 		{
-			Giraffe g = new Giraffe();
-			GC.SuppressFinalize(g);
+			Giraffe g = Driver.NewGiraffe();
 			Driver.Set(g, "procArrayList", new ArrayList());
 			Driver.Set(g, "primAlarmPath", alarms);
 			foreach (ProcObj p in procs)
@@ -37,10 +36,6 @@ namespace Giraffe.Tests
 			Driver.Call(f, "OK_Click", null, EventArgs.Empty);
 		}
 
-		/// <summary>Driver.Answer for a dialog that is then left unfinalized: the finalizer of an
-		/// owned form lays out its owner on the finalizer thread, which fails in GDI+ under Mono.</summary>
-		static void Answer(Action<Form> a) { Driver.Answer(f => { GC.SuppressFinalize(f); a(f); }); }
-
 		static void Ok(Form f) { Driver.Close(f, DialogResult.OK); }
 
 		/// <summary>Runs a step that opens a further dialog after the answer returns, so that the
@@ -51,16 +46,16 @@ namespace Giraffe.Tests
 		public void AddCloneAndRemoveProcesses()
 		{
 			Giraffe g = NewGiraffe(Driver.NewFolder());
-			Answer(f => FillProc(f, running, "localhost"));
+			Driver.Answer(f => FillProc(f, running, "localhost"));
 			Driver.Click(g, "mnuProcessesAdd_Click");
-			Answer(f => FillProc(f, "giraffe_missing", "localhost"));
+			Driver.Answer(f => FillProc(f, "giraffe_missing", "localhost"));
 			Driver.Click(g, "mnuProcessesAdd_Click");
 			Tree(g).SelectedNode = Tree(g).Nodes[1];
 			Driver.Click(g, "mnuProcessesClone_Click");
-			Answer(Ok);
+			Driver.Answer(Ok);
 			Tree(g).SelectedNode = Tree(g).Nodes[0];
 			Driver.Click(g, "procContextRemove_Click");
-			Answer(f => { Driver.Get<ListBox>(f, "procList").SetSelected(1, true); Driver.Call(f, "Remove_Click", null, EventArgs.Empty); Driver.Close(f, DialogResult.OK); });
+			Driver.Answer(f => { Driver.Get<ListBox>(f, "procList").SetSelected(1, true); Driver.Call(f, "Remove_Click", null, EventArgs.Empty); Driver.Close(f, DialogResult.OK); });
 			Driver.Click(g, "mnuProcessesRemove_Click");
 
 			Assert.Equal(1, Driver.Get<int>(g, "procNumberOfProcs"));
@@ -73,16 +68,16 @@ namespace Giraffe.Tests
 		{
 			Giraffe g = NewGiraffe(Driver.NewFolder());
 			Driver.Captions.Clear();
-			Answer(f => Later(f, () => { FillProc(f, "", "localhost"); FillProc(f, "x", ""); Driver.Close(f, DialogResult.Cancel); }));
-			Answer(Ok);
-			Answer(Ok);
+			Driver.Answer(f => Later(f, () => { FillProc(f, "", "localhost"); FillProc(f, "x", ""); Driver.Close(f, DialogResult.Cancel); }));
+			Driver.Answer(Ok);
+			Driver.Answer(Ok);
 			Driver.Click(g, "mnuProcessesAdd_Click");
 			Assert.Equal(0, Driver.Get<int>(g, "procNumberOfProcs"));
 			Assert.Equal(new[] { "Add process", "Giraffe Error Message", "Giraffe Error Message" }, Driver.Captions.ToArray());
 
 			using (ChangeProcForm change = new ChangeProcForm("a", "localhost", true, new ProcObj[0], 0))
 			{
-				Answer(Ok);
+				Driver.Answer(Ok);
 				FillProc(change, "a", "");
 				Assert.Null(change.newHost);
 			}
@@ -134,7 +129,7 @@ namespace Giraffe.Tests
 		public void ManagerChangesAProcessAndTheInterval()
 		{
 			Giraffe g = NewGiraffe(Driver.NewFolder(), new ProcObj("a", "localhost", true), new ProcObj("b", "localhost", true));
-			Answer(f => Later(f, () =>
+			Driver.Answer(f => Later(f, () =>
 			{
 				Driver.Get<ListBox>(f, "procListBox").SelectedIndex = 1;
 				Driver.Call(f, "procChange_Click", null, EventArgs.Empty);
@@ -143,7 +138,7 @@ namespace Giraffe.Tests
 				Driver.Call(f, "OK_Click", null, EventArgs.Empty);
 				Driver.Close(f, DialogResult.OK);
 			}));
-			Answer(f => FillProc(f, "c", "127.0.0.1"));
+			Driver.Answer(f => FillProc(f, "c", "127.0.0.1"));
 			Driver.Click(g, "mnuProcessesManager_Click");
 
 			Assert.Equal(new[] { "a@localhost", "c@127.0.0.1" }, new[] { Tree(g).Nodes[0].Text, Tree(g).Nodes[1].Text });
@@ -162,7 +157,7 @@ namespace Giraffe.Tests
 				// A save dialog reuses its window, which the driver answers once, so each format
 				// gets its own window.
 				Giraffe g = NewGiraffe(Driver.NewFolder(), new ProcObj("giraffe_missing", "localhost", true));
-				Answer(f =>
+				Driver.Answer(f =>
 				{
 					foreach (Control c in f.Controls)
 						if (c is ComboBox && c.Text == "processStatus")
@@ -194,7 +189,7 @@ namespace Giraffe.Tests
 			Giraffe g = NewGiraffe(Driver.NewFolder());
 			ArrayList names = new ArrayList();
 			Driver.Captions.Clear();
-			Answer(f => Later(f, () =>
+			Driver.Answer(f => Later(f, () =>
 			{
 				foreach (string host in new[] { "localhost", "", "127.0.0.2" })
 				{
@@ -206,8 +201,8 @@ namespace Giraffe.Tests
 				}
 				Driver.Close(f, DialogResult.Cancel);
 			}));
-			Answer(Ok);
-			Answer(Ok);
+			Driver.Answer(Ok);
+			Driver.Answer(Ok);
 			Driver.Click(g, "mnuToolsRemTaskView_Click");
 			Assert.Contains(running, names.ToArray());
 			Assert.Equal(new[] { "Remote Process Viewer", "Giraffe Error Message", "Giraffe Error Message" }, Driver.Captions.ToArray());

@@ -31,8 +31,11 @@ namespace Giraffe.Tests
 			c.webNumberOfWebs = 1;
 			c.webAutoUpdateInterval = 65000;
 			c.showIp = true; c.showPathAndName = true; c.fileShowPathAndName = true; c.webShowNameAndUrl = true;
-			c.nodeDownSev = "HIGH"; c.procNotRespSev = "LOW"; c.dirFileCountExceeded = "HIGH"; c.dirFileSizeExceeded = "LOW"; c.dirAllExceeded = "HIGH";
-			c.fileMissingSev = "HIGH"; c.filePresentSev = "LOW"; c.fileExceedsSev = "MEDIUM"; c.webGoneSev = "HIGH"; c.webChangedSev = "LOW";
+			string nodeDownSeverity = NodeObj.nodeDownSeverity;
+			c.nodeDownSev = "HIGH"; c.procNotRespSev = ProcObj.procDownSeverity;
+			c.dirFileCountExceeded = DirChecker.dirFileCountExceeded; c.dirFileSizeExceeded = DirChecker.dirFileSizeExceeded; c.dirAllExceeded = DirChecker.dirAllExceeded;
+			c.fileMissingSev = FileObj.fileMissingSev; c.filePresentSev = FileObj.filePresentSev; c.fileExceedsSev = FileObj.fileExceedsSev;
+			c.webGoneSev = WebObj.notReachableSev; c.webChangedSev = WebObj.chksumChangedSev;
 			c.lvwColSorter = new ListViewColumnSorter();
 			c.activeTimeout = 7; c.removeTimeout = 9; c.removeTimeoutEnabled = true;
 			c.primAlarmPath = alarms;
@@ -68,13 +71,13 @@ namespace Giraffe.Tests
 				Assert.Equal(new[] { "NodeChecker" }, Driver.Get<string[]>(g, "eventAlarmers"));
 				Assert.Equal(9, Driver.Get<int>(g, "removeTimeout"));
 				Assert.Equal("HIGH", NodeObj.nodeDownSeverity);
-				Assert.Equal("MEDIUM", FileObj.fileExceedsSev);
 				Assert.Equal(2, Driver.Get<Crownwood.Magic.Controls.TabControl>(g, "tabControl1").SelectedIndex);
 				Assert.True(Driver.Get<MenuItem>(g, "mnuViewToolbarSmall").Checked);
 				Assert.True(Driver.Get<System.Threading.Thread>(g, "arThread").IsAlive);
 			}
 			finally
 			{
+				NodeObj.nodeDownSeverity = nodeDownSeverity;
 				Driver.Click(g, "mnuFileExit_Click");
 			}
 		}
