@@ -107,57 +107,57 @@ namespace Giraffe
 			this.groupBox2.Controls.Add(this.panel2);
 			this.groupBox2.Location = new System.Drawing.Point(8, 184);
 			this.groupBox2.Name = "groupBox2";
-			this.groupBox2.Size = new System.Drawing.Size(328, 72);
+			this.groupBox2.Size = new System.Drawing.Size(328, 112);
 			this.groupBox2.TabIndex = 30;
 			this.groupBox2.TabStop = false;
 			this.groupBox2.Text = "Icons (applies to all nodes)";
 			// 
 			// label4
 			// 
-			this.label4.Location = new System.Drawing.Point(8, 16);
+			this.label4.Location = new System.Drawing.Point(16, 16);
 			this.label4.Name = "label4";
-			this.label4.Size = new System.Drawing.Size(88, 20);
+			this.label4.Size = new System.Drawing.Size(140, 20);
 			this.label4.TabIndex = 0;
 			this.label4.Text = "Responding:";
 			this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
 			// respComp
 			// 
-			this.respComp.Location = new System.Drawing.Point(96, 16);
+			this.respComp.Location = new System.Drawing.Point(16, 36);
 			this.respComp.Name = "respComp";
-			this.respComp.Size = new System.Drawing.Size(56, 20);
+			this.respComp.Size = new System.Drawing.Size(140, 18);
 			this.respComp.TabIndex = 2;
 			this.respComp.Text = "Computer";
 			// 
 			// respCirc
 			// 
-			this.respCirc.Location = new System.Drawing.Point(152, 16);
+			this.respCirc.Location = new System.Drawing.Point(16, 54);
 			this.respCirc.Name = "respCirc";
-			this.respCirc.Size = new System.Drawing.Size(56, 20);
+			this.respCirc.Size = new System.Drawing.Size(140, 18);
 			this.respCirc.TabIndex = 3;
 			this.respCirc.Text = "Circle";
 			// 
 			// respSqr
 			// 
-			this.respSqr.Location = new System.Drawing.Point(208, 16);
+			this.respSqr.Location = new System.Drawing.Point(16, 72);
 			this.respSqr.Name = "respSqr";
-			this.respSqr.Size = new System.Drawing.Size(56, 20);
+			this.respSqr.Size = new System.Drawing.Size(140, 18);
 			this.respSqr.TabIndex = 4;
 			this.respSqr.Text = "Square";
 			// 
 			// respTri
 			// 
-			this.respTri.Location = new System.Drawing.Point(264, 16);
+			this.respTri.Location = new System.Drawing.Point(16, 90);
 			this.respTri.Name = "respTri";
-			this.respTri.Size = new System.Drawing.Size(56, 20);
+			this.respTri.Size = new System.Drawing.Size(140, 18);
 			this.respTri.TabIndex = 5;
 			this.respTri.Text = "Triangle";
 			// 
 			// label5
 			// 
-			this.label5.Location = new System.Drawing.Point(8, 40);
+			this.label5.Location = new System.Drawing.Point(168, 16);
 			this.label5.Name = "label5";
-			this.label5.Size = new System.Drawing.Size(88, 20);
+			this.label5.Size = new System.Drawing.Size(140, 20);
 			this.label5.TabIndex = 6;
 			this.label5.Text = "Not responding:";
 			this.label5.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -168,47 +168,47 @@ namespace Giraffe
 			this.panel2.Controls.Add(this.nrespCirc);
 			this.panel2.Controls.Add(this.nrespSqr);
 			this.panel2.Controls.Add(this.nrespTri);
-			this.panel2.Location = new System.Drawing.Point(88, 40);
+			this.panel2.Location = new System.Drawing.Point(168, 36);
 			this.panel2.Name = "panel2";
-			this.panel2.Size = new System.Drawing.Size(232, 20);
+			this.panel2.Size = new System.Drawing.Size(150, 72);
 			this.panel2.TabIndex = 7;
 			// 
 			// nrespComp
 			// 
-			this.nrespComp.Location = new System.Drawing.Point(8, 0);
+			this.nrespComp.Location = new System.Drawing.Point(0, 0);
 			this.nrespComp.Name = "nrespComp";
-			this.nrespComp.Size = new System.Drawing.Size(56, 20);
+			this.nrespComp.Size = new System.Drawing.Size(140, 18);
 			this.nrespComp.TabIndex = 0;
 			this.nrespComp.Text = "Computer";
 			// 
 			// nrespCirc
 			// 
-			this.nrespCirc.Location = new System.Drawing.Point(64, 0);
+			this.nrespCirc.Location = new System.Drawing.Point(0, 18);
 			this.nrespCirc.Name = "nrespCirc";
-			this.nrespCirc.Size = new System.Drawing.Size(56, 20);
+			this.nrespCirc.Size = new System.Drawing.Size(140, 18);
 			this.nrespCirc.TabIndex = 1;
 			this.nrespCirc.Text = "Circle";
 			// 
 			// nrespSqr
 			// 
-			this.nrespSqr.Location = new System.Drawing.Point(120, 0);
+			this.nrespSqr.Location = new System.Drawing.Point(0, 36);
 			this.nrespSqr.Name = "nrespSqr";
-			this.nrespSqr.Size = new System.Drawing.Size(56, 20);
+			this.nrespSqr.Size = new System.Drawing.Size(140, 18);
 			this.nrespSqr.TabIndex = 2;
 			this.nrespSqr.Text = "Square";
 			// 
 			// nrespTri
 			// 
-			this.nrespTri.Location = new System.Drawing.Point(176, 0);
+			this.nrespTri.Location = new System.Drawing.Point(0, 54);
 			this.nrespTri.Name = "nrespTri";
-			this.nrespTri.Size = new System.Drawing.Size(56, 20);
+			this.nrespTri.Size = new System.Drawing.Size(140, 18);
 			this.nrespTri.TabIndex = 3;
 			this.nrespTri.Text = "Triangle";
 			// 
 			// groupBox4
 			// 
 			this.groupBox4.Controls.Add(this.ipAddressCheckBox);
-			this.groupBox4.Location = new System.Drawing.Point(8, 264);
+			this.groupBox4.Location = new System.Drawing.Point(8, 304);
 			this.groupBox4.Name = "groupBox4";
 			this.groupBox4.Size = new System.Drawing.Size(328, 48);
 			this.groupBox4.TabIndex = 31;
@@ -230,7 +230,7 @@ namespace Giraffe
 			this.groupBox1.Controls.Add(this.intervalValue);
 			this.groupBox1.Controls.Add(this.label2);
 			this.groupBox1.Controls.Add(this.label1);
-			this.groupBox1.Location = new System.Drawing.Point(8, 320);
+			this.groupBox1.Location = new System.Drawing.Point(8, 360);
 			this.groupBox1.Name = "groupBox1";
 			this.groupBox1.Size = new System.Drawing.Size(328, 64);
 			this.groupBox1.TabIndex = 32;
@@ -274,7 +274,6 @@ namespace Giraffe
 			this.intervalValue.Name = "intervalValue";
 			this.intervalValue.Size = new System.Drawing.Size(72, 20);
 			this.intervalValue.TabIndex = 2;
-			this.intervalValue.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.intervalValue.Value = new System.Decimal(new int[] {
 																		30,
 																		0,
@@ -293,7 +292,7 @@ namespace Giraffe
 			// OK
 			// 
 			this.OK.DialogResult = System.Windows.Forms.DialogResult.OK;
-			this.OK.Location = new System.Drawing.Point(104, 392);
+			this.OK.Location = new System.Drawing.Point(104, 432);
 			this.OK.Name = "OK";
 			this.OK.Size = new System.Drawing.Size(64, 24);
 			this.OK.TabIndex = 33;
@@ -303,7 +302,7 @@ namespace Giraffe
 			// Cancel
 			// 
 			this.Cancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.Cancel.Location = new System.Drawing.Point(184, 392);
+			this.Cancel.Location = new System.Drawing.Point(184, 432);
 			this.Cancel.Name = "Cancel";
 			this.Cancel.Size = new System.Drawing.Size(64, 24);
 			this.Cancel.TabIndex = 34;
@@ -315,7 +314,7 @@ namespace Giraffe
 			this.AcceptButton = this.OK;
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
 			this.CancelButton = this.Cancel;
-			this.ClientSize = new System.Drawing.Size(346, 424);
+			this.ClientSize = new System.Drawing.Size(346, 464);
 			this.Controls.AddRange(new System.Windows.Forms.Control[] {
 																		  this.panel1,
 																		  this.groupBox3,
