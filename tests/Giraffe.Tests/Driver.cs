@@ -110,6 +110,10 @@ namespace Giraffe.Tests
 		/// </summary>
 		public static Giraffe NewGiraffe()
 		{
+			// Forms of earlier tests are finalized now: at the end of the run Mono's Form.Dispose
+			// fails in its drawing library.
+			GC.Collect();
+			GC.WaitForPendingFinalizers();
 			Giraffe g = new Giraffe();
 			Get<System.Threading.Thread>(g, "splashThread").Join();
 			// Dispose aborts arThread, which only Giraffe_Load starts: a window that was never

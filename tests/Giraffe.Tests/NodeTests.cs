@@ -15,12 +15,7 @@ namespace Giraffe.Tests
 
 		static Giraffe New(params NodeObj[] nodes)
 		{
-			// Forms of earlier tests are finalized now rather than all at once when the runner ends.
-			GC.Collect();
-			GC.WaitForPendingFinalizers();
-			Giraffe g = new Giraffe();
-			// Its Dispose aborts arThread, which only Giraffe_Load starts.
-			GC.SuppressFinalize(g);
+			Giraffe g = Driver.NewGiraffe();
 			Driver.Get<System.Windows.Forms.Timer>(g, "timer1").Enabled = false;
 			Driver.Set(g, "nodeArrayList", new ArrayList());
 			Driver.Set(g, "primAlarmPath", Driver.NewFolder());
