@@ -165,6 +165,10 @@ namespace Giraffe
 				}
 				tabControl1.SelectedIndex = c.selectedTab;
 			}
+			// Mono does not draw text that a log box was given before its window was made, and the
+			// checkers may write to a log whose tab has not been shown yet.
+			IntPtr logWindow = nodeAlertTextBox.Handle;
+			logWindow = processAlertTextBox.Handle;
 			startAlarmReader();
 		}
 
@@ -284,6 +288,20 @@ namespace Giraffe
 			arThread = new System.Threading.Thread(new System.Threading.ThreadStart(ar.readAlarms));
 			arThread.IsBackground = true;
 			arThread.Start();
+		}
+
+		/// <summary>
+		/// The checkers write to the window's controls from their threads, and Mono's text layout
+		/// fails when two threads do so at once, so one check runs at a time.
+		/// </summary>
+		private static readonly object checkLock = new object();
+
+		private System.Threading.Thread startCheck(System.Threading.ThreadStart check)
+		{
+			System.Threading.Thread t = new System.Threading.Thread(delegate() { lock (checkLock) { check(); } });
+			t.IsBackground = true;
+			t.Start();
+			return t;
 		}
 
 		private void mnuFileExit_Click(object sender, System.EventArgs e)

@@ -162,9 +162,7 @@ namespace Giraffe
 				return;
 			}
 			NodeChecker nc = new NodeChecker(nodeAlertTextBox, nodeArrayList, statusBarPanel1, nodeTree, nodeNumberOfNodes, NODE_OK, NODE_NOK, primAlarmPath);
-			ncThread = new Thread(new ThreadStart(nc.refreshNodes));
-			ncThread.IsBackground = true;
-			ncThread.Start();
+			ncThread = startCheck(new ThreadStart(nc.refreshNodes));
 		}
 
 		private void timer1_Tick(object sender, System.EventArgs e)

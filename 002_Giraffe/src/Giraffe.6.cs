@@ -143,9 +143,7 @@ namespace Giraffe
 		private void mnuViewRefreshProcs_Click(object sender, System.EventArgs e)
 		{
 			ProcChecker pc = new ProcChecker(processAlertTextBox, procArrayList, statusBarPanel4, processTree, procNumberOfProcs, primAlarmPath);
-			pcThread = new System.Threading.Thread(new System.Threading.ThreadStart(pc.refreshProcs));
-			pcThread.IsBackground = true;
-			pcThread.Start();
+			pcThread = startCheck(new System.Threading.ThreadStart(pc.refreshProcs));
 		}
 
 		private void timer3_Tick(object sender, System.EventArgs e)

@@ -177,9 +177,7 @@ namespace Giraffe
 				return;
 			}
 			DirChecker dc = new DirChecker(dirArrayList, dirList, statusBarPanel3, primAlarmPath);
-			dcThread = new Thread(new ThreadStart(dc.refreshDirs));
-			dcThread.IsBackground = true;
-			dcThread.Start();
+			dcThread = startCheck(new ThreadStart(dc.refreshDirs));
 		}
 
 		private void dirContextmenuExplore_Click(object sender, System.EventArgs e)

@@ -59,9 +59,7 @@ namespace Giraffe
 				fcThread.Abort();
 			}
 			FileChecker fc = new FileChecker(fileArrayList, fileList, statusBarPanel5, primAlarmPath, index);
-			fcThread = new System.Threading.Thread(new System.Threading.ThreadStart(fc.refreshFiles));
-			fcThread.IsBackground = true;
-			fcThread.Start();
+			fcThread = startCheck(new System.Threading.ThreadStart(fc.refreshFiles));
 		}
 
 		/// <summary>

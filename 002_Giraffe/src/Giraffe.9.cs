@@ -26,9 +26,7 @@ namespace Giraffe
 			{
 				return;
 			}
-			wcThread = new System.Threading.Thread(delegate() { checkWebs(first, last); });
-			wcThread.IsBackground = true;
-			wcThread.Start();
+			wcThread = startCheck(delegate() { checkWebs(first, last); });
 		}
 
 		/// <summary>

@@ -13,7 +13,7 @@ using static Giraffe.Tests.Driver;
 
 namespace Giraffe.Tests
 {
-	public class AlarmTests
+	public class AlarmTests : WindowTest
 	{
 		static Giraffe NewGiraffe(string prim, params string[] sec)
 		{

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Giraffe.Tests
 {
-	public class DirectoryTests
+	public class DirectoryTests : WindowTest
 	{
 		static Giraffe NewGiraffe()
 		{

@@ -10,6 +10,19 @@ using System.Windows.Forms;
 namespace Giraffe.Tests
 {
 	/// <summary>
+	/// A test class that opens windows: after each test the forms it left are finalized while the
+	/// drawing library still works (at the end of the run, Mono's Form.Dispose fails in it).
+	/// </summary>
+	public abstract class WindowTest : IDisposable
+	{
+		public void Dispose()
+		{
+			GC.Collect();
+			GC.WaitForPendingFinalizers();
+		}
+	}
+
+	/// <summary>
 	/// Drives the program's own forms from a test: calls private handlers, reads and writes private
 	/// fields, and answers the modal dialogs that a handler opens, one queued action per dialog.
 	/// </summary>
@@ -110,10 +123,6 @@ namespace Giraffe.Tests
 		/// </summary>
 		public static Giraffe NewGiraffe()
 		{
-			// Forms of earlier tests are finalized now: at the end of the run Mono's Form.Dispose
-			// fails in its drawing library.
-			GC.Collect();
-			GC.WaitForPendingFinalizers();
 			Giraffe g = new Giraffe();
 			Get<System.Threading.Thread>(g, "splashThread").Join();
 			// Dispose aborts arThread, which only Giraffe_Load starts: a window that was never

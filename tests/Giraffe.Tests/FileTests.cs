@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Giraffe.Tests
 {
-	public class FileTests
+	public class FileTests : WindowTest
 	{
 		private static Giraffe NewGiraffe(string alarms)
 		{

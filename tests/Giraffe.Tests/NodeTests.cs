@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Giraffe.Tests
 {
-	public class NodeTests
+	public class NodeTests : WindowTest
 	{
 		// A host name that resolves without any query: glibc refuses a label longer than 63.
 		static readonly string Unknown = new string('x', 70) + ".test";

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Giraffe.Tests
 {
-	public class ProcessTests
+	public class ProcessTests : WindowTest
 	{
 		static readonly string running = Process.GetCurrentProcess().ProcessName;
 

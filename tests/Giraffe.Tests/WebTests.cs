@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Giraffe.Tests
 {
-	public class WebTests
+	public class WebTests : WindowTest
 	{
 		static volatile string page = "AB";
 		static readonly string live = Serve();

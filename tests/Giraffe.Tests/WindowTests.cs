@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Giraffe.Tests
 {
-	public class WindowTests
+	public class WindowTests : WindowTest
 	{
 		[Fact]
 		public void SavedSettingsComeBackAtStart()
