@@ -8,7 +8,7 @@ out=tests/Giraffe.Tests/bin/Release/net48
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 rm -f "$out/results.xml"
 set +e
-xvfb-run -a -s "-screen 0 1024x768x24" mono "$runner" "$out/Giraffe.Tests.dll" -xml "$out/results.xml" -noshadow "$@"
+xvfb-run -a -s "-screen 0 1024x768x24" mono "$runner" "$out/Giraffe.Tests.dll" -xml "$out/results.xml" -noshadow -appdomains denied "$@"
 set -e
 python3 - "$out/results.xml" <<'PY'
 import os, sys, xml.etree.ElementTree as ET

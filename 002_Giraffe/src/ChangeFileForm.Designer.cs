@@ -42,7 +42,7 @@ namespace Giraffe
 			this.label3.Name = "label3";
 			this.label3.Size = new System.Drawing.Size(288, 36);
 			this.label3.TabIndex = 9;
-			this.label3.Text = "Change the settings of the file.";
+			this.label3.Text = "Enter the file\'s name, path and alarms.";
 			this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
 			// pictureBox1

@@ -63,7 +63,7 @@ namespace Giraffe
 			this.label3.Name = "label3";
 			this.label3.Size = new System.Drawing.Size(248, 36);
 			this.label3.TabIndex = 9;
-			this.label3.Text = "Change the settings of the process.";
+			this.label3.Text = "Enter the name of a process and the host it runs on.";
 			this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
 			// pictureBox1

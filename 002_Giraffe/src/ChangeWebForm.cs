@@ -91,7 +91,7 @@ namespace Giraffe
 			this.label3.Name = "label3";
 			this.label3.Size = new System.Drawing.Size(288, 36);
 			this.label3.TabIndex = 9;
-			this.label3.Text = "Change the settings of the web.";
+			this.label3.Text = "Enter the web\'s name, URL and alarms.";
 			this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
 			// pictureBox1

@@ -11,7 +11,7 @@ namespace Giraffe
 		/// <summary>
 		/// The saved settings live beside the program.
 		/// </summary>
-		public static string configFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GiraffeConfig.xml");
+		public static string configFile = Path.Combine(Path.GetDirectoryName(typeof(Giraffe).Assembly.Location), "GiraffeConfig.xml");
 
 		[STAThread]
 		static void Main()
@@ -345,7 +345,7 @@ namespace Giraffe
 
 		private void mnuHelpContents_Click(object sender, System.EventArgs e)
 		{
-			explore(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "help.html"));
+			explore(Path.Combine(Path.GetDirectoryName(configFile), "help.html"));
 		}
 
 		private void mnuHelpWeb_Click(object sender, System.EventArgs e)

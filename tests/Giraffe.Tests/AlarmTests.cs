@@ -13,7 +13,7 @@ using static Giraffe.Tests.Driver;
 
 namespace Giraffe.Tests
 {
-	public class AlarmTests : WindowTest
+	public class AlarmTests
 	{
 		static Giraffe NewGiraffe(string prim, params string[] sec)
 		{

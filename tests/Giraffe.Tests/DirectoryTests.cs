@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Giraffe.Tests
 {
-	public class DirectoryTests : WindowTest
+	public class DirectoryTests
 	{
 		static Giraffe NewGiraffe()
 		{

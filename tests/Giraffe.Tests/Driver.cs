@@ -10,19 +10,6 @@ using System.Windows.Forms;
 namespace Giraffe.Tests
 {
 	/// <summary>
-	/// A test class that opens windows: after each test the forms it left are finalized while the
-	/// drawing library still works (at the end of the run, Mono's Form.Dispose fails in it).
-	/// </summary>
-	public abstract class WindowTest : IDisposable
-	{
-		public void Dispose()
-		{
-			GC.Collect();
-			GC.WaitForPendingFinalizers();
-		}
-	}
-
-	/// <summary>
 	/// Drives the program's own forms from a test: calls private handlers, reads and writes private
 	/// fields, and answers the modal dialogs that a handler opens, one queued action per dialog.
 	/// </summary>
@@ -78,7 +65,9 @@ namespace Giraffe.Tests
 
 		public static object Call(object target, string method, params object[] args)
 		{
-			MethodInfo m = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
+			MethodInfo m = null;
+			for (Type t = target.GetType(); m == null; t = t.BaseType)
+				m = t.GetMethod(method, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
 			try
 			{
 				return m.Invoke(target, args);
@@ -152,7 +141,7 @@ namespace Giraffe.Tests
 		/// <summary>Runs one of the built programs under mono and returns what it printed.</summary>
 		public static string Run(string exe, params string[] args)
 		{
-			ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, exe) + "\" " + string.Join(" ", Array.ConvertAll(args, a => "\"" + a + "\"")));
+			ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + Path.Combine(Path.GetDirectoryName(typeof(Driver).Assembly.Location), exe) + "\" " + string.Join(" ", Array.ConvertAll(args, a => "\"" + a + "\"")));
 			psi.UseShellExecute = false;
 			psi.RedirectStandardOutput = true;
 			using (Process p = Process.Start(psi))

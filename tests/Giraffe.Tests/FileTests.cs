@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Giraffe.Tests
 {
-	public class FileTests : WindowTest
+	public class FileTests
 	{
 		private static Giraffe NewGiraffe(string alarms)
 		{

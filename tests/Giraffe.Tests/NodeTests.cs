@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Giraffe.Tests
 {
-	public class NodeTests : WindowTest
+	public class NodeTests
 	{
 		// A host name that resolves without any query: glibc refuses a label longer than 63.
 		static readonly string Unknown = new string('x', 70) + ".test";
@@ -225,7 +225,7 @@ namespace Giraffe.Tests
 			Assert.InRange(p.responceTime, 0, 1000);
 			Assert.DoesNotMatch("^Reply from", p.PingHost(Unknown));
 			// In a network namespace of its own that ignores echo requests, loopback answers nothing.
-			ProcessStartInfo psi = new ProcessStartInfo("unshare", "-n sh -c \"ip link set lo up; sysctl -qw net.ipv4.icmp_echo_ignore_all=1; csharp -r:" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Giraffe.exe") + " -e 'print(new Giraffe.Ping().PingHost(\\\"127.0.0.1\\\"));'\"");
+			ProcessStartInfo psi = new ProcessStartInfo("unshare", "-n sh -c \"ip link set lo up; sysctl -qw net.ipv4.icmp_echo_ignore_all=1; csharp -r:" + typeof(Giraffe).Assembly.Location + " -e 'print(new Giraffe.Ping().PingHost(\\\"127.0.0.1\\\"));'\"");
 			psi.UseShellExecute = false;
 			psi.RedirectStandardOutput = true;
 			using (Process pr = Process.Start(psi))

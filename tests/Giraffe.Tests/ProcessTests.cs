@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Giraffe.Tests
 {
-	public class ProcessTests : WindowTest
+	public class ProcessTests
 	{
 		static readonly string running = Process.GetCurrentProcess().ProcessName;
 

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Giraffe.Tests
 {
-	public class WebTests : WindowTest
+	public class WebTests
 	{
 		static volatile string page = "AB";
 		static readonly string live = Serve();

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Giraffe.Tests
 {
-	public class WindowTests : WindowTest
+	public class WindowTests
 	{
 		[Fact]
 		public void SavedSettingsComeBackAtStart()
