@@ -207,8 +207,7 @@ namespace Giraffe.Tests
 			string[] saved = { NodeObj.nodeDownSeverity, ProcObj.procDownSeverity, DirChecker.dirAllExceeded };
 			Giraffe g = NewGiraffe(oldPrim, sec1);
 			bool refusedOpen = false;
-			// Each step runs from the settings dialog's own loop, so that the dialogs it opens are answered.
-			Answer(f => f.BeginInvoke((Action)(() =>
+			Answer(f =>
 			{
 				PickDir(f, "browsePrimary_Click", prim);
 				PickDir(f, "browseSecondary_Click", sec2);
@@ -226,7 +225,7 @@ namespace Giraffe.Tests
 				refusedOpen = f.Visible;
 				Get<TextBox>(f, "textBox1").Text = "127.0.0.1";
 				Click(f, "OK_Click");
-			})));
+			});
 			try
 			{
 				Click(g, "mnuSettingsGeneral_Click");

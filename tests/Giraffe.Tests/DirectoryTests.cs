@@ -47,12 +47,6 @@ namespace Giraffe.Tests
 			List(g).Items[i].Selected = true;
 		}
 
-		// Driver's timer does not tick again inside an answer, so one that opens a dialog of its own runs after it.
-		static void Later(Form f, Action a)
-		{
-			f.BeginInvoke(a);
-		}
-
 		static ListView List(Giraffe g) { return Driver.Get<ListView>(g, "dirList"); }
 		static DirObj Dir(Giraffe g, int i) { return (DirObj)Driver.Get<ArrayList>(g, "dirArrayList")[i]; }
 
@@ -68,7 +62,7 @@ namespace Giraffe.Tests
 			// a duplicate name and a missing path are refused with a message, the form stays open
 			foreach (string[] bad in new[] { new[] { "A", b }, new[] { "C", a + "-missing" } })
 			{
-				Driver.Answer(f => Later(f, () => { Fill(f, bad[0], bad[1]); Driver.Close(f, DialogResult.Cancel); }));
+				Driver.Answer(f => { Fill(f, bad[0], bad[1]); Driver.Close(f, DialogResult.Cancel); });
 				Driver.Answer(f => Driver.Close(f, DialogResult.OK));
 				Driver.Click(g, "mnuDirectoriesAdd_Click");
 			}
@@ -120,14 +114,14 @@ namespace Giraffe.Tests
 			Giraffe g = NewGiraffe();
 			string dir = Folder(1);
 			Add(g, new DirObj("d", dir, 10, 1048576, 0, true, true));
-			Driver.Answer(f => Later(f, () =>
+			Driver.Answer(f =>
 			{
 				Driver.Get<ListBox>(f, "dirListBox").SelectedIndex = 0;
 				Driver.Get<Button>(f, "dirChange").PerformClick();
 				Driver.Get<RadioButton>(f, "pathOnly").Checked = true;
 				Driver.Get<NumericUpDown>(f, "intervalValue").Value = 60;
 				Driver.Get<Button>(f, "OK").PerformClick();
-			}));
+			});
 			Driver.Answer(f =>
 			{
 				Driver.Get<NumericUpDown>(f, "dirThresholdFiles").Value = 5;

@@ -33,12 +33,6 @@ namespace Giraffe.Tests
 			Driver.Click(g, "mnuFilesAdd_Click");
 		}
 
-		/// <summary>Runs act after the answer returns, so that a dialog it opens is answered too.</summary>
-		private static void Later(Form f, MethodInvoker act)
-		{
-			f.BeginInvoke(act);
-		}
-
 		private static ListView List(object g)
 		{
 			return Driver.Get<ListView>(g, "fileList");
@@ -74,13 +68,13 @@ namespace Giraffe.Tests
 			Assert.Equal(new[] { "", "1024 B" }, new[] { Row(g, 2)[2], Row(g, 2)[4] });
 
 			int before = Driver.Captions.Count;
-			Driver.Answer(f => Later(f, () =>
+			Driver.Answer(f =>
 			{
 				Driver.Get<Button>(f, "OK").PerformClick();
 				Driver.Get<TextBox>(f, "fileName").Text = "must";
 				Driver.Get<Button>(f, "OK").PerformClick();
 				Driver.Close(f, DialogResult.Cancel);
-			}));
+			});
 			Driver.Answer(f => Driver.Close(f, DialogResult.OK));
 			Driver.Answer(f => Driver.Close(f, DialogResult.OK));
 			Driver.Click(g, "mnuFilesAdd_Click");
@@ -171,7 +165,7 @@ namespace Giraffe.Tests
 			Giraffe g = NewGiraffe(dir);
 			Add(g, "a", Path.Combine(dir, "a"), "alarmSizeCheck", 1024, 0);
 			decimal shown = 0;
-			Driver.Answer(f => Later(f, () =>
+			Driver.Answer(f =>
 			{
 				Driver.Get<ListBox>(f, "fileListBox").SelectedIndex = 0;
 				Driver.Get<Button>(f, "fileChange").PerformClick();
@@ -179,7 +173,7 @@ namespace Giraffe.Tests
 				Driver.Get<CheckBox>(f, "autoUpdatesEnabled").Checked = true;
 				Driver.Get<NumericUpDown>(f, "intervalValue").Value = 45;
 				Driver.Get<Button>(f, "OK").PerformClick();
-			}));
+			});
 			Driver.Answer(f =>
 			{
 				shown = Driver.Get<NumericUpDown>(f, "fileThresholdSize").Value;

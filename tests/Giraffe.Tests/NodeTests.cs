@@ -33,13 +33,9 @@ namespace Giraffe.Tests
 		static void Text(Form f, string box, string text) { Driver.Get<TextBox>(f, box).Text = text; }
 		static void Ok(Form f) { Driver.Call(f, "OK_Click", null, EventArgs.Empty); }
 
-		// Mono does not fire the answering timer again while it answers, so a dialog that opens
-		// another one gets its work posted to run after the answer.
-		static void Later(Form f, Action a) { f.BeginInvoke((MethodInvoker)delegate { a(); }); }
-
 		static void AnswerNode(string name, string ip, bool refused)
 		{
-			Driver.Answer(f => { Text(f, "nodeNameBox", name); Text(f, "nodeIpBox", ip); Later(f, () => { Ok(f); if (refused) Driver.Close(f, DialogResult.Cancel); }); });
+			Driver.Answer(f => { Text(f, "nodeNameBox", name); Text(f, "nodeIpBox", ip); Ok(f); if (refused) Driver.Close(f, DialogResult.Cancel); });
 			if (refused)
 				Driver.Answer(m => Driver.Close(m, DialogResult.OK));
 		}
@@ -153,7 +149,7 @@ namespace Giraffe.Tests
 		public void NodeManagerChangesNodeIconsIntervalAndIpDisplay()
 		{
 			Giraffe g = New(new NodeObj("127.0.0.1", "a", false, false));
-			Driver.Answer(f => Later(f, () =>
+			Driver.Answer(f =>
 			{
 				Driver.Get<ListBox>(f, "nodeListBox").SelectedIndex = 0;
 				AnswerNode("z", "127.0.0.7", false);
@@ -165,7 +161,7 @@ namespace Giraffe.Tests
 				Driver.Get<NumericUpDown>(f, "intervalValue").Value = 60;
 				Ok(f);
 				Driver.Close(f, DialogResult.OK);
-			}));
+			});
 			Driver.Click(g, "mnuNodeManager_Click");
 			NodeObj.ShowIP = true;
 			System.Windows.Forms.Timer t = Driver.Get<System.Windows.Forms.Timer>(g, "timer1");

@@ -38,10 +38,6 @@ namespace Giraffe.Tests
 
 		static void Ok(Form f) { Driver.Close(f, DialogResult.OK); }
 
-		/// <summary>Runs a step that opens a further dialog after the answer returns, so that the
-		/// driver can answer that dialog too.</summary>
-		static void Later(Form f, Action a) { f.BeginInvoke(a); }
-
 		[Fact]
 		public void AddCloneAndRemoveProcesses()
 		{
@@ -68,7 +64,7 @@ namespace Giraffe.Tests
 		{
 			Giraffe g = NewGiraffe(Driver.NewFolder());
 			Driver.Captions.Clear();
-			Driver.Answer(f => Later(f, () => { FillProc(f, "", "localhost"); FillProc(f, "x", ""); Driver.Close(f, DialogResult.Cancel); }));
+			Driver.Answer(f => { FillProc(f, "", "localhost"); FillProc(f, "x", ""); Driver.Close(f, DialogResult.Cancel); });
 			Driver.Answer(Ok);
 			Driver.Answer(Ok);
 			Driver.Click(g, "mnuProcessesAdd_Click");
@@ -129,7 +125,7 @@ namespace Giraffe.Tests
 		public void ManagerChangesAProcessAndTheInterval()
 		{
 			Giraffe g = NewGiraffe(Driver.NewFolder(), new ProcObj("a", "localhost", true), new ProcObj("b", "localhost", true));
-			Driver.Answer(f => Later(f, () =>
+			Driver.Answer(f =>
 			{
 				Driver.Get<ListBox>(f, "procListBox").SelectedIndex = 1;
 				Driver.Call(f, "procChange_Click", null, EventArgs.Empty);
@@ -137,7 +133,7 @@ namespace Giraffe.Tests
 				Driver.Get<CheckBox>(f, "autoUpdatesEnabled").Checked = false;
 				Driver.Call(f, "OK_Click", null, EventArgs.Empty);
 				Driver.Close(f, DialogResult.OK);
-			}));
+			});
 			Driver.Answer(f => FillProc(f, "c", "127.0.0.1"));
 			Driver.Click(g, "mnuProcessesManager_Click");
 
@@ -189,7 +185,7 @@ namespace Giraffe.Tests
 			Giraffe g = NewGiraffe(Driver.NewFolder());
 			ArrayList names = new ArrayList();
 			Driver.Captions.Clear();
-			Driver.Answer(f => Later(f, () =>
+			Driver.Answer(f =>
 			{
 				foreach (string host in new[] { "localhost", "", "127.0.0.2" })
 				{
@@ -200,7 +196,7 @@ namespace Giraffe.Tests
 							names.Add(item.Text);
 				}
 				Driver.Close(f, DialogResult.Cancel);
-			}));
+			});
 			Driver.Answer(Ok);
 			Driver.Answer(Ok);
 			Driver.Click(g, "mnuToolsRemTaskView_Click");

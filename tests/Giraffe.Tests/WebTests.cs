@@ -69,12 +69,6 @@ namespace Giraffe.Tests
 			});
 		}
 
-		/// <summary>Runs act from f's own message loop, so that a dialog act opens can be answered too.</summary>
-		static void Later(Form f, Action act)
-		{
-			f.BeginInvoke(act);
-		}
-
 		static void Select(Giraffe g, int row)
 		{
 			Driver.Get<ListView>(g, "webList").Items[row].Selected = true;
@@ -112,7 +106,8 @@ namespace Giraffe.Tests
 				{
 					Driver.Get<TextBox>(f, "webName").Text = bad[0];
 					Driver.Get<TextBox>(f, "webPath").Text = bad[1];
-					Later(f, () => { Driver.Click(f, "OK_Click"); Driver.Close(f, DialogResult.Cancel); });
+					Driver.Click(f, "OK_Click");
+					Driver.Close(f, DialogResult.Cancel);
 				});
 				Driver.Answer(f => Driver.Close(f, DialogResult.OK));
 				Driver.Click(g, "mnuWebsAdd_Click");
@@ -232,7 +227,7 @@ namespace Giraffe.Tests
 			Driver.Click(g, "mnuWebsAdd_Click");
 			AnswerAdd("two", dead + "two");
 			Driver.Click(g, "mnuWebsAdd_Click");
-			Driver.Answer(m => Later(m, () =>
+			Driver.Answer(m =>
 			{
 				Driver.Get<ListBox>(m, "webListBox").SelectedIndex = 0;
 				Driver.Click(m, "webChange_Click");
@@ -240,9 +235,9 @@ namespace Giraffe.Tests
 				Driver.Get<NumericUpDown>(m, "intervalValue").Value = 60;
 				Driver.Click(m, "OK_Click");
 				Driver.Close(m, DialogResult.OK);
-			}));
+			});
 			// a taken name is refused first
-			Driver.Answer(c => Later(c, () =>
+			Driver.Answer(c =>
 			{
 				Driver.Get<TextBox>(c, "webName").Text = "two";
 				Driver.Click(c, "OK_Click");
@@ -250,7 +245,7 @@ namespace Giraffe.Tests
 				Driver.Get<TextBox>(c, "webPath").Text = live;
 				Driver.Get<CheckBox>(c, "alarmChksumCheck").Checked = false;
 				Driver.Click(c, "OK_Click");
-			}));
+			});
 			Driver.Answer(f => Driver.Close(f, DialogResult.OK));
 			try
 			{
