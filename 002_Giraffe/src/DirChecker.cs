@@ -83,7 +83,7 @@ namespace Giraffe
 		/// Divides by 1024 while the value is above it: 1536 gives 1.5 kB, and exactly 1024 stays
 		/// 1024 B.
 		/// </summary>
-		private string byteFormat(long l)
+		internal static string byteFormat(long l)
 		{
 			int i = 0;
 			double d = l;

@@ -63,19 +63,11 @@ namespace Giraffe
 		}
 
 		/// <summary>
-		/// The rule of DirChecker: 1536 gives 1.5 kB, and exactly 1024 stays 1024 B.
+		/// Sizes read the same in every list: DirChecker's rule.
 		/// </summary>
 		internal static string byteFormat(long l)
 		{
-			int i = 0;
-			double d = l;
-			string[] dim = {"B", "kB", "MB", "GB", "TB"};
-			while (d > 1024)
-			{
-				i++;
-				d = d / 1024;
-			}
-			return Math.Round(d, 1) + " " + dim[i];
+			return DirChecker.byteFormat(l);
 		}
 
 		/// <summary>
