@@ -118,7 +118,7 @@ namespace Giraffe
 						// Only files named GIRAFFE*.xml, in any letter case, are taken as alarms.
 						if((f[i].Name.ToLower().EndsWith(".xml"))&(f[i].Name.ToUpper().StartsWith("GIRAFFE")))
 						{
-							XmlTextReader xmlr=new XmlTextReader(f[i].FullName);
+							XmlTextReader xmlr=new XmlTextReader(File.OpenRead(f[i].FullName));
 							// With no resolver, external entities and DTDs named in the file are
 							// not fetched.
 							xmlr.XmlResolver=null;
@@ -208,7 +208,7 @@ namespace Giraffe
 					{
 						if((f[i].Name.ToLower().EndsWith(".xml"))&(f[i].Name.ToUpper().StartsWith("GIRAFFE")))
 						{
-							XmlTextReader xmlr=new XmlTextReader(f[i].FullName);
+							XmlTextReader xmlr=new XmlTextReader(File.OpenRead(f[i].FullName));
 							xmlr.XmlResolver=null;
 							xmlr.ReadStartElement("alarm");
 							m_severity = xmlr.ReadElementString("severity");

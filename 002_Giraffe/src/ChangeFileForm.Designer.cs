@@ -142,7 +142,6 @@ namespace Giraffe
 			this.fileThresholdSize.Name = "fileThresholdSize";
 			this.fileThresholdSize.Size = new System.Drawing.Size(72, 20);
 			this.fileThresholdSize.TabIndex = 6;
-			this.fileThresholdSize.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			// 
 			// byteCombo
 			// 

@@ -139,7 +139,6 @@ namespace Giraffe
 			this.intervalValue.Name = "intervalValue";
 			this.intervalValue.Size = new System.Drawing.Size(72, 20);
 			this.intervalValue.TabIndex = 17;
-			this.intervalValue.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.intervalValue.Value = new System.Decimal(new int[] {
                                                                         30,
                                                                         0,

@@ -687,7 +687,6 @@ namespace Giraffe
 			this.removeSpinner.Name = "removeSpinner";
 			this.removeSpinner.Size = new System.Drawing.Size(80, 20);
 			this.removeSpinner.TabIndex = 1;
-			this.removeSpinner.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.removeSpinner.Value = new System.Decimal(new int[] {
 																		120,
 																		0,
@@ -750,7 +749,6 @@ namespace Giraffe
 			this.activeSpinner.Name = "activeSpinner";
 			this.activeSpinner.Size = new System.Drawing.Size(80, 20);
 			this.activeSpinner.TabIndex = 1;
-			this.activeSpinner.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.activeSpinner.Value = new System.Decimal(new int[] {
 																		15,
 																		0,

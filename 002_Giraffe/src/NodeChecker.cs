@@ -78,10 +78,13 @@ namespace Giraffe
 					}
 					else
 					{
-						// A node that was already down gets another alarm on every pass, whether
-						// or not AlarmOn is set.
-						AlarmWriter aw = new AlarmWriter(primAlarmPath);
-						aw.writeAlarm("NodeChecker", NodeObj.nodeDownSeverity, ((NodeObj)al[i]).NodeName + " : Node not responding");
+						// A node that was already down gets another alarm on every pass, as long
+						// as AlarmOn is set.
+						if(((NodeObj)al[i]).AlarmOn)
+						{
+							AlarmWriter aw = new AlarmWriter(primAlarmPath);
+							aw.writeAlarm("NodeChecker", NodeObj.nodeDownSeverity, ((NodeObj)al[i]).NodeName + " : Node not responding");
+						}
 					}
 					
 				}

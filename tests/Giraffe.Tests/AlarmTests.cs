@@ -62,7 +62,9 @@ namespace Giraffe.Tests
 		[Fact]
 		public void AlarmsFromThePrimaryAndASecondaryFolderAreListedWithTheirColour()
 		{
-			string prim = NewFolder(), sec = NewFolder();
+			// Folder names that hold backslashes, as the default C:\GiraffeAlarms\ does here.
+			string prim = Directory.CreateDirectory(Path.Combine(NewFolder(), @"C:\GiraffeAlarms")).FullName;
+			string sec = Directory.CreateDirectory(Path.Combine(NewFolder(), @"D:\More")).FullName;
 			Run("AlarmWriter.exe", prim, "NodeChecker", "router : Node not responding", "HIGH");
 			Run("AlarmWriter.exe", sec, "backup", "Backup failed", "medium");
 			Run("AlarmWriter.exe", sec, "disk", "Disk full", "LOW");

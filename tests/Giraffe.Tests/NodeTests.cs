@@ -99,6 +99,21 @@ namespace Giraffe.Tests
 			Assert.Contains("'down' responding", Log(g));
 		}
 
+		[Fact]
+		public void ANodeThatStaysDownRaisesAlarmsOnlyWhenItsAlarmIsOn()
+		{
+			string dir = Driver.NewFolder();
+			TreeView tree = new TreeView();
+			tree.Nodes.Add("quiet");
+			tree.Nodes.Add("loud");
+			NodeChecker nc = new NodeChecker(new RichTextBox(), new ArrayList { new NodeObj(Unknown, "quiet", false, false), new NodeObj(Unknown, "loud", true, false) }, new StatusBarPanel(), tree, 2, 8, 9, dir);
+			nc.refreshNodes();
+			nc.refreshNodes();
+			string[] alarms = Array.ConvertAll(Directory.GetFiles(dir), File.ReadAllText);
+			Assert.Equal(2, alarms.Length);
+			Assert.All(alarms, a => Assert.Contains("loud : Node not responding", a));
+		}
+
 		static string PingAnswer(Form f)
 		{
 			RichTextBox box = Driver.Get<RichTextBox>(f, "pingResultBox");
