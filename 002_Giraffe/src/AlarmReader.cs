@@ -105,7 +105,9 @@ namespace Giraffe
 			{
 				try
 				{
-					datePanel.Text=DateTime.Today.ToShortDateString();
+					// Files are read on this thread; the list and the status bar change on the
+					// window's thread.
+					Giraffe.onWindowThread(alarmList, delegate { datePanel.Text=DateTime.Today.ToShortDateString(); });
 
 					// Creating the folder keeps GetFiles from throwing on a first run.
 					if(Directory.Exists(dirPath)==false)
@@ -141,9 +143,11 @@ namespace Giraffe
 				}
 				catch(Exception e)
 				{
-					MessageBox.Show(e.GetType().ToString()+"\n"+e.Message);
+					Giraffe.onWindowThread(alarmList, delegate { MessageBox.Show(e.GetType().ToString()+"\n"+e.Message); });
 				}
 
+				Giraffe.onWindowThread(alarmList, delegate
+				{
 				//To force the sizes to recalcualte after columnleft-movement
 				alarmList.TabStop=false;
 				alarmList.TabStop=true;
@@ -154,6 +158,7 @@ namespace Giraffe
 
 				if(removeTimeoutEnabled)
 					removeAlarms();
+				});
 
 				Thread.Sleep(5000);
 			}
@@ -226,7 +231,7 @@ namespace Giraffe
 			{
 				// path holds the folder being read when the failure happened. The rest of the
 				// folders are skipped until the next pass.
-				MessageBox.Show("Could not open \""+path+"\" for reading", "Giraffe Error Message");
+				Giraffe.onWindowThread(alarmList, delegate { MessageBox.Show("Could not open \""+path+"\" for reading", "Giraffe Error Message"); });
 			}
 		}
 
@@ -367,6 +372,9 @@ namespace Giraffe
 
 		private void insertAlarm()
 		{
+			bool added=false;
+			Giraffe.onWindowThread(alarmList, delegate
+			{
 			if(scanAndUpdateAlarm()==false)
 			{
 				// Columns: 0 empty beside the icon, 1 first seen, 2 last seen, 3 alarmer, 4 text,
@@ -383,10 +391,13 @@ namespace Giraffe
 					lvi.SubItems[5].BackColor=System.Drawing.Color.White;
 				lvi.ImageIndex=0;
 				alarmList.Items.Add(lvi);
-				// Only new alarms are exported; repeats merged above are not logged or mailed
-				// again.
-				exportAlarm();
+				added=true;
 			}
+			});
+			// Only new alarms are exported, on this thread; repeats merged above are not logged or
+			// mailed again.
+			if(added)
+				exportAlarm();
 		}
 
 

@@ -37,6 +37,9 @@ namespace Giraffe
 				bool fileEx = ((DirObj) dirArr[i]).exceedsFileThreshold;
 				bool sizeEx = ((DirObj) dirArr[i]).exceedsSizeThreshold;
 				((DirObj) dirArr[i]).update();
+				// The folder is walked on this thread; the window's thread shows the result.
+				Giraffe.onWindowThread(lview, delegate
+				{
 				lview.Items[i].SubItems[1].Text = ((DirObj) dirArr[i]).DirFiles.ToString();
 				lview.Items[i].SubItems[3].Text = byteFormat(((DirObj) dirArr[i]).DirSize);
 				lview.Items[i].ImageIndex = 10;
@@ -70,13 +73,14 @@ namespace Giraffe
 						lview.Items[i].ImageIndex = 20;
 					}
 				}
+				});
 			}
 			setStatus("DirChecker done");
 		}
 
 		private void setStatus(string s)
 		{
-			sbp.Text = "  " + s;
+			Giraffe.onWindowThread(lview, delegate { sbp.Text = "  " + s; });
 		}
 
 		/// <summary>

@@ -44,22 +44,25 @@ namespace Giraffe
 			FileObj fo = (FileObj) fileArr[i];
 			ListViewItem item = lview.Items[i];
 			fo.update();
-			item.SubItems[1].Text = fo.exists ? "Yes" : "No";
-			item.SubItems[3].Text = Giraffe.byteFormat(fo.size);
-			// 20 marks a file with no rule to watch, 10 one that keeps its rules, 11 an alarm.
-			item.ImageIndex = (fo.alarmIfExists | fo.alarmIfNotExists | fo.alarmOnSize) ? 10 : 20;
-			if(fo.alarmIfNotExists & !fo.exists)
+			Giraffe.onWindowThread(lview, delegate
 			{
-				alarm(item, FileObj.fileMissingSev, fo.fileName + " : File is missing");
-			}
-			if(fo.alarmIfExists & fo.exists)
-			{
-				alarm(item, FileObj.filePresentSev, fo.fileName + " : File is present");
-			}
-			if(fo.alarmOnSize & fo.size > fo.thresholdOnSize)
-			{
-				alarm(item, FileObj.fileExceedsSev, fo.fileName + " : File size exceeds threshold");
-			}
+				item.SubItems[1].Text = fo.exists ? "Yes" : "No";
+				item.SubItems[3].Text = Giraffe.byteFormat(fo.size);
+				// 20 marks a file with no rule to watch, 10 one that keeps its rules, 11 an alarm.
+				item.ImageIndex = (fo.alarmIfExists | fo.alarmIfNotExists | fo.alarmOnSize) ? 10 : 20;
+				if(fo.alarmIfNotExists & !fo.exists)
+				{
+					alarm(item, FileObj.fileMissingSev, fo.fileName + " : File is missing");
+				}
+				if(fo.alarmIfExists & fo.exists)
+				{
+					alarm(item, FileObj.filePresentSev, fo.fileName + " : File is present");
+				}
+				if(fo.alarmOnSize & fo.size > fo.thresholdOnSize)
+				{
+					alarm(item, FileObj.fileExceedsSev, fo.fileName + " : File size exceeds threshold");
+				}
+			});
 		}
 
 		private void alarm(ListViewItem item, string severity, string text)
@@ -71,7 +74,7 @@ namespace Giraffe
 
 		private void setStatus(string s)
 		{
-			sbp.Text = "  " + s;
+			Giraffe.onWindowThread(lview, delegate { sbp.Text = "  " + s; });
 		}
 	}
 }

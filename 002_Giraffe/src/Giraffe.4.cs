@@ -290,18 +290,36 @@ namespace Giraffe
 			arThread.Start();
 		}
 
-		/// <summary>
-		/// The checkers write to the window's controls from their threads, and Mono's text layout
-		/// fails when two threads do so at once, so one check runs at a time.
-		/// </summary>
-		private static readonly object checkLock = new object();
-
 		private System.Threading.Thread startCheck(System.Threading.ThreadStart check)
 		{
-			System.Threading.Thread t = new System.Threading.Thread(delegate() { lock (checkLock) { check(); } });
+			System.Threading.Thread t = new System.Threading.Thread(check);
 			t.IsBackground = true;
 			t.Start();
 			return t;
+		}
+
+		/// <summary>
+		/// Runs update on the thread of c's window and waits for it, as Mono's text layout fails
+		/// when another thread changes or draws controls. Outside a window, or on the window's own
+		/// thread, update runs at once.
+		/// </summary>
+		internal static void onWindowThread(Control c, MethodInvoker update)
+		{
+			Form window = c.FindForm();
+			if (window == null || !window.InvokeRequired)
+			{
+				update();
+				return;
+			}
+			try
+			{
+				window.Invoke(update);
+			}
+			catch (System.Reflection.TargetInvocationException e)
+			{
+				// Mono wraps what update threw; the caller sees it as it was thrown.
+				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+			}
 		}
 
 		private void mnuFileExit_Click(object sender, System.EventArgs e)

@@ -35,20 +35,23 @@ namespace Giraffe
 		/// </summary>
 		private void checkWebs(int first, int last)
 		{
-			statusBarPanel6.Text = "  WebChecker running...";
+			onWindowThread(this, delegate { statusBarPanel6.Text = "  WebChecker running..."; });
 			try
 			{
 				for (int i = first; i < last; i++)
 				{
 					WebObj wo = (WebObj)webArrayList[i];
 					wo.update();
-					ListViewItem item = webList.Items[i];
-					item.SubItems[1].Text = wo.reachable ? "Yes" : "No";
-					if (wo.alarmOnChksumChange)
+					onWindowThread(this, delegate
 					{
-						item.SubItems[2].Text = wo.reachable ? wo.chksum.ToString() : "Unknown";
-					}
-					item.ImageIndex = (!wo.reachable || (wo.alarmOnChksumChange && wo.chksumChanged)) ? 11 : 10;
+						ListViewItem item = webList.Items[i];
+						item.SubItems[1].Text = wo.reachable ? "Yes" : "No";
+						if (wo.alarmOnChksumChange)
+						{
+							item.SubItems[2].Text = wo.reachable ? wo.chksum.ToString() : "Unknown";
+						}
+						item.ImageIndex = (!wo.reachable || (wo.alarmOnChksumChange && wo.chksumChanged)) ? 11 : 10;
+					});
 					AlarmWriter aw = new AlarmWriter(primAlarmPath);
 					if (!wo.reachable && wo.alarmOnNotReachable)
 					{
@@ -61,7 +64,7 @@ namespace Giraffe
 				}
 			}
 			catch (ArgumentOutOfRangeException) { }
-			statusBarPanel6.Text = "  WebChecker done";
+			onWindowThread(this, delegate { statusBarPanel6.Text = "  WebChecker done"; });
 		}
 
 		/// <summary>

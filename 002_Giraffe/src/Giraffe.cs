@@ -300,8 +300,8 @@ namespace Giraffe
             // The splash is created after InitializeComponent, so every designer control already
             // exists before anything else starts.
             splash = new SplashScreen();
-            // The splash screen runs on its own thread so it keeps painting while the rest of this
-            // constructor runs. The thread is kept in a field rather than a local.
+            // The splash screen's thread hands it back to this thread, which shows it once the
+            // window's message loop runs. The thread is kept in a field rather than a local.
             splashThread = new Thread(new ThreadStart(splash.splash));
             splashThread.Start();
 

@@ -52,7 +52,11 @@ namespace Giraffe
 				
 				// update() may change IpAddress for nodes with dynamic addresses, which is why the
 				// old address is captured first.
-				if(((NodeObj)al[i]).update())
+				bool up = ((NodeObj)al[i]).update();
+				// The ping runs on this thread; the window's thread shows what came of it.
+				Giraffe.onWindowThread(rtb, delegate
+				{
+				if(up)
 				{
 					nt.Nodes[i].ImageIndex = NODE_OK;
 					nt.Nodes[i].SelectedImageIndex = NODE_OK;
@@ -99,6 +103,7 @@ namespace Giraffe
 				// Repaints after each node, so progress stays visible during slow pings in the
 				// loop.
 				nt.Update();
+				});
 			}
 			setStatus("NodeChecker done");
 		}
@@ -129,7 +134,7 @@ namespace Giraffe
 		/// </summary>
 		void setStatus(string s)
 		{
-			sbp.Text = "  " + s;
+			Giraffe.onWindowThread(rtb, delegate { sbp.Text = "  " + s; });
 		}
 
 

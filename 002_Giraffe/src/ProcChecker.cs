@@ -45,7 +45,10 @@ namespace Giraffe
 				// Store previous value for responding and compare it with the new value from update. If it is the same we do not have to add 
 				// text to textbox
 				bool lastUpdate = ((ProcObj)al[i]).responding;
-				if((((ProcObj)al[i]).update())){
+				bool up = ((ProcObj)al[i]).update();
+				// The process list is read on this thread; the window's thread shows the result.
+				Giraffe.onWindowThread(rtb, delegate {
+				if(up){
 					
 					// We have a positive response and change the icon the the GREEN dot
 					pt.Nodes[i].ImageIndex = 10;
@@ -78,6 +81,7 @@ namespace Giraffe
 				}
 				// force the TreeView to take its update
 				pt.Update();
+				});
 			}
 			setStatus("ProcChecker done");
 		}
@@ -108,7 +112,7 @@ namespace Giraffe
 		/// <param name="s">string to put in status bar. Here its "ProcChecker running..." or "ProcChecker done"</param>
 		private void setStatus(string s){
 			// The two leading spaces pad the text away from the panel edge.
-			sbp.Text = "  " + s;
+			Giraffe.onWindowThread(rtb, delegate { sbp.Text = "  " + s; });
 		}
 	}
 }

@@ -16,6 +16,8 @@ namespace Giraffe
 		{
 			InitializeComponent();
 			this.versionLabel.Text = "Version: " + Version.version();
+			// The window belongs to the thread that makes the splash, and that thread draws it.
+			this.CreateHandle();
 		}
 
 		private void InitializeComponent()
@@ -62,12 +64,18 @@ namespace Giraffe
 		}
 
 		/// <summary>
-		/// Runs on its own thread: shows the window until the timer closes it.
+		/// Runs on its own thread and hands the showing to the window's thread, as Mono's text
+		/// layout fails when two threads draw. The timer closes the window.
 		/// </summary>
 		public void splash()
 		{
+			this.BeginInvoke(new MethodInvoker(this.showSplash));
+		}
+
+		private void showSplash()
+		{
 			this.closeTimer.Start();
-			Application.Run(this);
+			this.Show();
 		}
 
 		private void closeTimer_Tick(object sender, System.EventArgs e)

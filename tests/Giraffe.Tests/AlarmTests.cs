@@ -36,7 +36,11 @@ namespace Giraffe.Tests
 		static void Until(Func<bool> done)
 		{
 			for (int i = 0; i < 150 && !done(); i++)
+			{
+				// The reader hands its list changes to this thread.
+				Application.DoEvents();
 				Thread.Sleep(100);
+			}
 			Assert.True(done());
 		}
 

@@ -93,7 +93,7 @@ namespace Giraffe.Tests
 			Add(g, new DirObj("big", big, 2, 1048576, 0, true, true));
 			Add(g, new DirObj("small", small, 10, 1048576, 0, true, true));
 			Driver.Click(g, "mnuViewRefreshDirs_Click");
-			Driver.Get<Thread>(g, "dcThread").Join();
+			Driver.Join(Driver.Get<Thread>(g, "dcThread"));
 			Assert.Equal(new[] { "3", "300 B", "1", "100 B" }, new[] { List(g).Items[0].SubItems[1].Text, List(g).Items[0].SubItems[3].Text, List(g).Items[1].SubItems[1].Text, List(g).Items[1].SubItems[3].Text });
 			Assert.Equal(11, List(g).Items[0].ImageIndex);
 			Assert.Equal(10, List(g).Items[1].ImageIndex);

@@ -107,17 +107,25 @@ namespace Giraffe.Tests
 		}
 
 		/// <summary>
-		/// A new main window, once its splash screen (which runs on a thread of its own) is gone, so
-		/// that the test's window and the splash never draw at the same time.
+		/// A new main window, its splash screen (which its thread hands to this one) closed.
 		/// </summary>
 		public static Giraffe NewGiraffe()
 		{
 			Giraffe g = new Giraffe();
-			Get<System.Threading.Thread>(g, "splashThread").Join();
+			foreach (SplashScreen s in Splashes(g))
+				s.Close();
 			// Dispose aborts arThread, which only Giraffe_Load starts: a window that was never
 			// shown is left to the end of the run, not finalized.
 			GC.SuppressFinalize(g);
 			return g;
+		}
+
+		/// <summary>The splash screens that the window's splash thread has handed on.</summary>
+		public static SplashScreen[] Splashes(Giraffe g)
+		{
+			Get<System.Threading.Thread>(g, "splashThread").Join();
+			Application.DoEvents();
+			return System.Linq.Enumerable.ToArray(System.Linq.Enumerable.OfType<SplashScreen>(Application.OpenForms));
 		}
 
 		/// <summary>
@@ -127,7 +135,15 @@ namespace Giraffe.Tests
 		public static void Show(Giraffe g)
 		{
 			g.Show();
-			System.Threading.Thread.Sleep(1500);
+			for (DateTime end = DateTime.Now.AddSeconds(1.5); DateTime.Now < end; System.Threading.Thread.Sleep(10))
+				Application.DoEvents();
+		}
+
+		/// <summary>Waits for a checker, whose control updates this thread runs meanwhile.</summary>
+		public static void Join(System.Threading.Thread t)
+		{
+			while (!t.Join(10))
+				Application.DoEvents();
 		}
 
 		/// <summary>A new empty folder under the system's temporary folder.</summary>

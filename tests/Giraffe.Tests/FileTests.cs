@@ -47,7 +47,7 @@ namespace Giraffe.Tests
 		private static void Run(object g, string handler)
 		{
 			Driver.Click(g, handler);
-			Driver.Get<Thread>(g, "fcThread").Join();
+			Driver.Join(Driver.Get<Thread>(g, "fcThread"));
 		}
 
 		private static string[] Row(object g, int row)

@@ -85,7 +85,7 @@ namespace Giraffe.Tests
 			NodeObj down = new NodeObj(Unknown, "down", true, false);
 			Giraffe g = New(new NodeObj("127.0.0.1", "up", false, false), down);
 			Driver.Click(g, "mnuViewRefreshNodes_Click");
-			Driver.Get<Thread>(g, "ncThread").Join();
+			Driver.Join(Driver.Get<Thread>(g, "ncThread"));
 			Assert.Equal(new[] { 8, 9 }, new[] { Tree(g).Nodes[0].ImageIndex, Tree(g).Nodes[1].ImageIndex });
 			Assert.Contains("'down' not responding", Log(g));
 			string[] alarms = Directory.GetFiles(Driver.Get<string>(g, "primAlarmPath"), "GIRAFFE_*.xml");

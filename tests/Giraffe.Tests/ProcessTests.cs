@@ -88,7 +88,7 @@ namespace Giraffe.Tests
 			Giraffe g = NewGiraffe(alarms, new ProcObj(running.ToUpper(), "127.0.0.1", true), new ProcObj("giraffesleep5", "localhost", true), new ProcObj("giraffe_quiet", "localhost", false));
 
 			Driver.Click(g, "mnuViewRefreshProcs_Click");
-			Driver.Get<System.Threading.Thread>(g, "pcThread").Join();
+			Driver.Join(Driver.Get<System.Threading.Thread>(g, "pcThread"));
 			Assert.Equal(new[] { 10, 11, 11 }, new[] { Tree(g).Nodes[0].ImageIndex, Tree(g).Nodes[1].ImageIndex, Tree(g).Nodes[2].ImageIndex });
 			Assert.Contains("'giraffesleep5@localhost' not responding", Log(g));
 			Assert.Contains("'giraffe_quiet@localhost' not responding", Log(g));

@@ -77,7 +77,7 @@ namespace Giraffe.Tests
 		static void Check(Giraffe g, string handler)
 		{
 			Driver.Click(g, handler);
-			Driver.Get<Thread>(g, "wcThread").Join();
+			Driver.Join(Driver.Get<Thread>(g, "wcThread"));
 		}
 
 		static string Row(Giraffe g, int row)

@@ -83,6 +83,52 @@ namespace Giraffe.Tests
 		}
 
 		[Fact]
+		public void TheSplashShowsTheEditionOnTheWindowsThreadAndClosesItself()
+		{
+			Giraffe g = new Giraffe();
+			System.GC.SuppressFinalize(g);
+			SplashScreen s = Driver.Splashes(g).Single();
+			Assert.True(s.Visible);
+			Assert.False(s.InvokeRequired);
+			Assert.Equal("Version: demo", Driver.Get<Label>(s, "versionLabel").Text);
+			for (int i = 0; i < 300 && !s.IsDisposed; i++)
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(10);
+			}
+			Assert.True(s.IsDisposed);
+		}
+
+		[Fact]
+		public void ChecksAndTheAlarmReaderChangeControlsOnlyOnTheWindowsThread()
+		{
+			string alarms = Driver.NewFolder();
+			Giraffe g = Driver.NewGiraffe();
+			Driver.Set(g, "primAlarmPath", alarms);
+			Driver.Show(g);
+			g.nodeArrayList.Add(new NodeObj("127.0.0.1", "loop", true, false));
+			g.nodeNumberOfNodes++;
+			Driver.Call(g, "addNodeRow", g.nodeArrayList[0]);
+			ArrayList threads = new ArrayList();
+			Driver.Get<StatusBar>(g, "statusBar1").Invalidated += delegate { threads.Add(System.Threading.Thread.CurrentThread); };
+			Driver.Get<RichTextBox>(g, "nodeAlertTextBox").TextChanged += delegate { threads.Add(System.Threading.Thread.CurrentThread); };
+			((NodeObj)g.nodeArrayList[0]).IsUpAndRunning = false;
+			Driver.Click(g, "mnuViewRefreshNodes_Click");
+			Driver.Join(Driver.Get<System.Threading.Thread>(g, "ncThread"));
+			new AlarmWriter(alarms).writeAlarm("backup", "HIGH", "Backup failed");
+			ListView list = Driver.Get<ListView>(g, "alarmList");
+			for (int i = 0; i < 800 && list.Items.Count == 0; i++)
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(10);
+			}
+			Assert.Single(list.Items);
+			Assert.Contains("'loop' responding", Driver.Get<RichTextBox>(g, "nodeAlertTextBox").Text);
+			Assert.NotEmpty(threads);
+			Assert.All(threads.Cast<System.Threading.Thread>(), t => Assert.Same(System.Threading.Thread.CurrentThread, t));
+		}
+
+		[Fact]
 		public void ExitClosesAndThisEditionSavesNothing()
 		{
 			File.Delete(Giraffe.configFile);
