@@ -35,12 +35,8 @@ namespace Giraffe.Tests
 
 		static void Until(Func<bool> done)
 		{
-			for (int i = 0; i < 150 && !done(); i++)
-			{
-				// The reader hands its list changes to this thread.
-				Application.DoEvents();
-				Thread.Sleep(100);
-			}
+			// The reader hands its list changes to this thread.
+			Pump(15000, done);
 			Assert.True(done());
 		}
 

@@ -135,7 +135,13 @@ namespace Giraffe.Tests
 		public static void Show(Giraffe g)
 		{
 			g.Show();
-			for (DateTime end = DateTime.Now.AddSeconds(1.5); DateTime.Now < end; System.Threading.Thread.Sleep(10))
+			Pump(1500, () => false);
+		}
+
+		/// <summary>Runs this thread's messages until done() holds or ms milliseconds have passed.</summary>
+		public static void Pump(int ms, Func<bool> done)
+		{
+			for (DateTime end = DateTime.Now.AddMilliseconds(ms); DateTime.Now < end && !done(); System.Threading.Thread.Sleep(10))
 				Application.DoEvents();
 		}
 

@@ -117,9 +117,7 @@ namespace Giraffe.Tests
 		static string PingAnswer(Form f)
 		{
 			RichTextBox box = Driver.Get<RichTextBox>(f, "pingResultBox");
-			DateTime end = DateTime.Now.AddSeconds(10);
-			while (!box.Text.Contains("Ping statistics") && DateTime.Now < end)
-				Application.DoEvents();
+			Driver.Pump(10000, () => box.Text.Contains("Ping statistics"));
 			return box.Text;
 		}
 

@@ -91,11 +91,7 @@ namespace Giraffe.Tests
 			Assert.True(s.Visible);
 			Assert.False(s.InvokeRequired);
 			Assert.Equal("Version: demo", Driver.Get<Label>(s, "versionLabel").Text);
-			for (int i = 0; i < 300 && !s.IsDisposed; i++)
-			{
-				Application.DoEvents();
-				System.Threading.Thread.Sleep(10);
-			}
+			Driver.Pump(3000, () => s.IsDisposed);
 			Assert.True(s.IsDisposed);
 		}
 
@@ -117,11 +113,7 @@ namespace Giraffe.Tests
 			Driver.Join(Driver.Get<System.Threading.Thread>(g, "ncThread"));
 			new AlarmWriter(alarms).writeAlarm("backup", "HIGH", "Backup failed");
 			ListView list = Driver.Get<ListView>(g, "alarmList");
-			for (int i = 0; i < 800 && list.Items.Count == 0; i++)
-			{
-				Application.DoEvents();
-				System.Threading.Thread.Sleep(10);
-			}
+			Driver.Pump(8000, () => list.Items.Count > 0);
 			Assert.Single(list.Items);
 			Assert.Contains("'loop' responding", Driver.Get<RichTextBox>(g, "nodeAlertTextBox").Text);
 			Assert.NotEmpty(threads);
