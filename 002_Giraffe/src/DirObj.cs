@@ -64,8 +64,15 @@ namespace Giraffe
 			{
 				foreach (FileInfo fi in di.GetFiles())
 				{
-					DirFiles++;
-					DirSize += fi.Length;
+					try
+					{
+						DirSize += fi.Length;
+						DirFiles++;
+					}
+					catch (FileNotFoundException)
+					{
+						// a file that is gone before it is counted adds nothing
+					}
 				}
 				if (depth > 0)
 				{
@@ -78,6 +85,10 @@ namespace Giraffe
 			catch (UnauthorizedAccessException)
 			{
 				// a folder that cannot be read adds nothing
+			}
+			catch (DirectoryNotFoundException)
+			{
+				// nor does a folder that is gone before it is walked
 			}
 		}
 
