@@ -25,10 +25,12 @@ namespace Giraffe.Tests
 		}
 
 		[Fact]
-		public void TooFewArgumentsOrAMissingFolderWriteNothing()
+		public void TooFewArgumentsAMissingOrAnUnwritableFolderWriteNothing()
 		{
 			Assert.StartsWith("USAGE: AlarmWriter directory alarmer alarmtext severity", Driver.Run("AlarmWriter.exe", "a", "b", "c"));
 			Assert.StartsWith("Directory does not exist", Driver.Run("AlarmWriter.exe", "/nonexistent-giraffe-dir", "b", "c", "d"));
+			// a folder that exists but takes no new files
+			Assert.StartsWith("Could not write the alarm", Driver.Run("AlarmWriter.exe", "/proc", "b", "c", "d"));
 		}
 	}
 }

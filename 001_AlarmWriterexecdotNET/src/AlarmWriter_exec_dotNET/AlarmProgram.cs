@@ -21,7 +21,8 @@ namespace AlarmWriter_exec_dotNET
                 AlarmWriter aw = new AlarmWriter(args[0]);
                 // writeAlarm takes alarmer, severity, then text, so args[3] and args[2] are passed
                 // swapped to match the usage order.
-                aw.writeAlarm(args[1],args[3],args[2]);
+                if (!aw.writeAlarm(args[1],args[3],args[2]))
+                    Console.WriteLine("Could not write the alarm");
             }
             else {
                 Console.WriteLine("Directory does not exist");

@@ -41,23 +41,27 @@ public class AlarmWriter
 	{
 		try {
 			// The name is the current tick count inside the directory, for example
-			// GIRAFFE_638000000000000000.xml, so two alarms in the same tick get the same name.
+			// GIRAFFE_638000000000000000.xml; a name already taken moves on to a later tick.
 			string filename = System.IO.Path.Combine(m_directoryPath, "GIRAFFE_" + DateTime.Now.Ticks.ToString() + @".xml");
-			XmlTextWriter writer = new XmlTextWriter (filename, System.Text.Encoding.Unicode);
+			for (long ticks = DateTime.Now.Ticks + 1; System.IO.File.Exists(filename); ticks++)
+				filename = System.IO.Path.Combine(m_directoryPath, "GIRAFFE_" + ticks.ToString() + @".xml");
+			// Closed at the end of the using block even when a write fails.
+			using (XmlTextWriter writer = new XmlTextWriter (filename, System.Text.Encoding.Unicode))
+			{
+				writer.Formatting = Formatting.Indented;
+				writer.WriteStartDocument();
+				writer.WriteStartElement("alarm");
 
-			writer.Formatting = Formatting.Indented;
-			writer.WriteStartDocument();
-			writer.WriteStartElement("alarm");
-
-			writer.WriteElementString("severity",m_severity);
-			writer.WriteElementString("alarmer",m_alarmer);
-			DateTime dt = System.DateTime.Now;
-			writer.WriteElementString("time",dt.ToString());
-			writer.WriteElementString("text",m_alarmText);
-			writer.WriteEndElement();
-			writer.WriteEndDocument();
-			writer.Flush();
-			writer.Close();
+				writer.WriteElementString("severity",m_severity);
+				writer.WriteElementString("alarmer",m_alarmer);
+				DateTime dt = System.DateTime.Now;
+				writer.WriteElementString("time",dt.ToString());
+				writer.WriteElementString("text",m_alarmText);
+				writer.WriteEndElement();
+				writer.WriteEndDocument();
+				writer.Flush();
+				writer.Close();
+			}
 			return true;
 
 		}
