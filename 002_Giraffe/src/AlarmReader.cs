@@ -120,19 +120,22 @@ namespace Giraffe
 						// Only files named GIRAFFE*.xml, in any letter case, are taken as alarms.
 						if((f[i].Name.ToLower().EndsWith(".xml"))&(f[i].Name.ToUpper().StartsWith("GIRAFFE")))
 						{
-							XmlTextReader xmlr=new XmlTextReader(File.OpenRead(f[i].FullName));
-							// With no resolver, external entities and DTDs named in the file are
-							// not fetched.
-							xmlr.XmlResolver=null;
-							// The elements must come in exactly this order: severity, alarmer,
-							// time, text. Any other layout throws before Delete, so the file stays
-							// and is read again on the next pass.
-							xmlr.ReadStartElement("alarm");
-							m_severity = xmlr.ReadElementString("severity");
-							m_alarmer = xmlr.ReadElementString("alarmer");
-							m_datetime = xmlr.ReadElementString("time");
-							m_alarmText = xmlr.ReadElementString("text");
-							xmlr.Close();
+							// The using block closes the file even when the read throws.
+							using(XmlTextReader xmlr=new XmlTextReader(File.OpenRead(f[i].FullName)))
+							{
+								// With no resolver, external entities and DTDs named in the file are
+								// not fetched.
+								xmlr.XmlResolver=null;
+								// The elements must come in exactly this order: severity, alarmer,
+								// time, text. Any other layout throws before Delete, so the file stays
+								// and is read again on the next pass.
+								xmlr.ReadStartElement("alarm");
+								m_severity = xmlr.ReadElementString("severity");
+								m_alarmer = xmlr.ReadElementString("alarmer");
+								m_datetime = xmlr.ReadElementString("time");
+								m_alarmText = xmlr.ReadElementString("text");
+								xmlr.Close();
+							}
 							// The alarm is inserted before the file is deleted, so a failure
 							// leaves the file for a retry.
 							insertAlarm();
@@ -213,14 +216,16 @@ namespace Giraffe
 					{
 						if((f[i].Name.ToLower().EndsWith(".xml"))&(f[i].Name.ToUpper().StartsWith("GIRAFFE")))
 						{
-							XmlTextReader xmlr=new XmlTextReader(File.OpenRead(f[i].FullName));
-							xmlr.XmlResolver=null;
-							xmlr.ReadStartElement("alarm");
-							m_severity = xmlr.ReadElementString("severity");
-							m_alarmer = xmlr.ReadElementString("alarmer");
-							m_datetime = xmlr.ReadElementString("time");
-							m_alarmText = xmlr.ReadElementString("text");
-							xmlr.Close();
+							using(XmlTextReader xmlr=new XmlTextReader(File.OpenRead(f[i].FullName)))
+							{
+								xmlr.XmlResolver=null;
+								xmlr.ReadStartElement("alarm");
+								m_severity = xmlr.ReadElementString("severity");
+								m_alarmer = xmlr.ReadElementString("alarmer");
+								m_datetime = xmlr.ReadElementString("time");
+								m_alarmText = xmlr.ReadElementString("text");
+								xmlr.Close();
+							}
 							insertAlarm();
 							f[i].Delete();
 						}
@@ -311,7 +316,8 @@ namespace Giraffe
 				mail.Subject="Alarm from Giraffe";
 				mail.From="giraffe@alarms.example";
 				mail.Body="<html><head><title>New alarm from Giraffe</title><body";
-				// Same colours as the severity column in the list.
+				// Same colours as the severity column in the list. The alarm's own values are
+				// HTML-encoded, so their text reads in the mail as it stands in the file.
 				if(m_severity.ToUpper()=="HIGH")
 					mail.Body+=" bgcolor=\"#ff6347\">";
 				else if (m_severity.ToUpper()=="MEDIUM")
@@ -321,9 +327,9 @@ namespace Giraffe
 				mail.Body+="<b>NEW ALARM FROM GIRAFFE</b>";
 				mail.Body+="<P><table>";
 				mail.Body=mail.Body+"<tr><td>Date & time: </td><td><b>"+DateTime.Now.ToString()+"</b></td></tr>";
-				mail.Body=mail.Body+"<tr><td>Reporting system: </td><td><b>"+m_alarmer+"</b></td></tr>";
-				mail.Body=mail.Body+"<tr><td>Severity: </td><td><b>"+m_severity.ToUpper()+"</b></td></tr>";
-				mail.Body=mail.Body+"<tr><td>Alarm message: </td><td><b>"+m_alarmText+"</b></td></tr>";
+				mail.Body=mail.Body+"<tr><td>Reporting system: </td><td><b>"+System.Web.HttpUtility.HtmlEncode(m_alarmer)+"</b></td></tr>";
+				mail.Body=mail.Body+"<tr><td>Severity: </td><td><b>"+System.Web.HttpUtility.HtmlEncode(m_severity.ToUpper())+"</b></td></tr>";
+				mail.Body=mail.Body+"<tr><td>Alarm message: </td><td><b>"+System.Web.HttpUtility.HtmlEncode(m_alarmText)+"</b></td></tr>";
 				mail.Body+="</table>";
 				mail.Body+="<P>This is an auto generated mail message from Giraffe. Please do not respond to this message.";
 				mail.Body+="</body></html>";

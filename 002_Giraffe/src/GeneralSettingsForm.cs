@@ -1180,6 +1180,7 @@ namespace Giraffe
 				primAlarmPath = fdf.dir;
 				primAlarmPathTextBox.Text = fdf.dir;
 			}
+			fdf.Dispose();
 		}
 
 		private void browseSecondary_Click(object sender, System.EventArgs e)
@@ -1190,6 +1191,7 @@ namespace Giraffe
 				// Duplicates are not checked, so the same directory can be listed twice.
 				secAlarmPathsListBox.Items.Add(fdf.dir);
 			}
+			fdf.Dispose();
 		}
 
 		private void removeSecondary_Click(object sender, System.EventArgs e)
@@ -1216,6 +1218,8 @@ namespace Giraffe
 			{
 				secAlarmPaths[i] = secAlarmPathsListBox.Items[i].ToString();
 			}
+			// The text box holds a browsed path or one typed in.
+			this.primAlarmPath = primAlarmPathTextBox.Text;
 			this.nodeDownSev = nodeDownSevCombo.Text;
 			this.webChangedSev = webChangedCombo.Text;
 			this.webGoneSev = webGoneCombo.Text;
@@ -1369,6 +1373,7 @@ namespace Giraffe
 					this.listBox2.Items.Add(itemString);
 				}
 			}
+			addForm.Dispose();
 		}
 
 		private void tabPage3_Click(object sender, System.EventArgs e)

@@ -64,22 +64,24 @@ namespace Giraffe
 			try
 			{
 				chksum = 0;
-				WebClient wc = new WebClient();
-				Stream data = wc.OpenRead(url);
-				StreamReader reader = new StreamReader(data);
-				String line;
-				while ((line = reader.ReadLine()) != null)
+				// An open reader keeps one of the two connections allowed per host, so the using
+				// blocks close the client, the stream and the reader even when a read fails.
+				using (WebClient wc = new WebClient())
+				using (Stream data = wc.OpenRead(url))
+				using (StreamReader reader = new StreamReader(data))
 				{
-					char[] charArray = line.ToCharArray();
-					foreach (char c in charArray)
+					String line;
+					while ((line = reader.ReadLine()) != null)
 					{
-						// The byte cast keeps only the low 8 bits of each char. The ushort cast
-						// wraps the sum at 65536.
-						chksum = (ushort)(chksum + (byte)c);
+						char[] charArray = line.ToCharArray();
+						foreach (char c in charArray)
+						{
+							// The byte cast keeps only the low 8 bits of each char. The ushort cast
+							// wraps the sum at 65536.
+							chksum = (ushort)(chksum + (byte)c);
+						}
 					}
 				}
-				// An open reader keeps one of the two connections allowed per host.
-				reader.Close();
 				reachable = true;
 				chksumChanged = !(chksum == expectedchksum);
 				return true;

@@ -209,9 +209,13 @@ namespace Giraffe.Tests
 			string[] saved = { NodeObj.nodeDownSeverity, ProcObj.procDownSeverity, DirChecker.dirAllExceeded };
 			Giraffe g = NewGiraffe(oldPrim, sec1);
 			bool refusedOpen = false;
+			string browsed = null;
 			Answer(f =>
 			{
-				PickDir(f, "browsePrimary_Click", prim);
+				// a browsed folder shows in the text box, and one typed over it is the one taken
+				PickDir(f, "browsePrimary_Click", sec1);
+				browsed = Get<TextBox>(f, "primAlarmPathTextBox").Text;
+				Get<TextBox>(f, "primAlarmPathTextBox").Text = prim;
 				PickDir(f, "browseSecondary_Click", sec2);
 				Get<ListBox>(f, "secAlarmPathsListBox").SelectedIndex = 0;
 				Click(f, "removeSecondary_Click");
@@ -232,8 +236,8 @@ namespace Giraffe.Tests
 			{
 				Click(g, "mnuSettingsGeneral_Click");
 				Assert.True(refusedOpen);
+				Assert.Equal(sec1, browsed);
 				Assert.Contains("Giraffe message", Captions);
-				Assert.Equal(prim, Get<string>(g, "primAlarmPath"));
 				Assert.Equal(new[] { sec2 }, Get<string[]>(g, "secAlarmPaths"));
 				Assert.Equal(new[] { "backup", "MEDIUM", "web", "HIGH", "ops@example.org" }, new[] { "eventAlarmers", "eventSeveritys", "mailAlarmers", "mailSeveritys", "mailAddresses" }.SelectMany(m => Get<string[]>(g, m)));
 				Assert.Equal(new[] { "HIGH", "LOW" }, new[] { NodeObj.nodeDownSeverity, ProcObj.procDownSeverity });
@@ -247,7 +251,9 @@ namespace Giraffe.Tests
 				new DirChecker(new System.Collections.ArrayList { new DirObj("full", full, 1, 1, 0, true, true) }, dirs, new StatusBarPanel(), prim).refreshDirs();
 				Run("AlarmWriter.exe", sec2, "backup", "Backup failed", "LOW");
 				ListView l = List(g);
+				// asserted once the reader has had its passes, as a stop in the middle of one shows a message
 				Until(() => l.Items.Count == 2);
+				Assert.Equal(prim, Get<string>(g, "primAlarmPath"));
 				Assert.Equal("HIGH", Rows(l).Single(i => i.SubItems[3].Text == "DirChecker").SubItems[5].Text);
 			}
 			finally
@@ -328,7 +334,7 @@ namespace Giraffe.Tests
 			Set(g, "mailSeveritys", new[] { "MEDIUM" });
 			Set(g, "mailAddresses", new[] { "ops@example.org" });
 			foreach (string s in levels)
-				Run("AlarmWriter.exe", prim, "backup", "Backup " + s, s);
+				Run("AlarmWriter.exe", prim, "backup", "Backup " + s + " with free < 5%", s);
 			Run("AlarmWriter.exe", prim, "disk", "Disk full", "HIGH");
 			Call(g, "startAlarmReader");
 			string dir = Path.Combine(log, "GiraffeLog");
@@ -339,6 +345,8 @@ namespace Giraffe.Tests
 			Assert.Equal(new[] { 1, 2, 3 }, levels.Select(s => entries.Count(e => e.Contains("Backup " + s))));
 			Assert.Equal(new[] { 0, 1, 1 }, levels.Select(s => mails.Count(m => m.Contains("Backup " + s))));
 			Assert.All(mails, m => Assert.Contains("To: <ops@example.org>", m));
+			// the alarm's text reads in the mail as it stands in the file
+			Assert.All(mails, m => Assert.Contains("with free &lt; 5%</b>", m));
 		}
 	}
 }
