@@ -24,24 +24,28 @@ namespace Giraffe
 		{
 			try
 			{
-				// The file name carries the current tick count, so two alarms written within the
-				// same tick share a name and the later one overwrites the earlier.
+				// The file name carries the current tick count; a name already taken moves on to a
+				// later tick, so two alarms written within the same tick both stay.
 				string fileName = System.IO.Path.Combine(m_directoryPath, "GIRAFFE_"+DateTime.Now.Ticks.ToString()+".xml");
-				XmlTextWriter write = new XmlTextWriter(fileName,Encoding.Unicode);
+				for(long ticks = DateTime.Now.Ticks+1; System.IO.File.Exists(fileName); ticks++)
+					fileName = System.IO.Path.Combine(m_directoryPath, "GIRAFFE_"+ticks.ToString()+".xml");
+				// Closed at the end of the using block even when a write fails.
+				using(XmlTextWriter write = new XmlTextWriter(fileName,Encoding.Unicode))
+				{
+					write.Formatting = System.Xml.Formatting.Indented;
 
-				write.Formatting = System.Xml.Formatting.Indented;
+					write.WriteStartDocument();
+					write.WriteStartElement("alarm");
+					write.WriteElementString("severity", m_severity);
+					write.WriteElementString("alarmer", m_alarmer);
+					write.WriteElementString("time", DateTime.Now.ToString());
+					write.WriteElementString("text", m_alarmText);
+					write.WriteEndElement();
+					write.WriteEndDocument();
 
-				write.WriteStartDocument();
-				write.WriteStartElement("alarm");
-				write.WriteElementString("severity", m_severity);
-				write.WriteElementString("alarmer", m_alarmer);
-				write.WriteElementString("time", DateTime.Now.ToString());
-				write.WriteElementString("text", m_alarmText);
-				write.WriteEndElement();
-				write.WriteEndDocument();
-
-				write.Flush();
-				write.Close();
+					write.Flush();
+					write.Close();
+				}
 				return true;
 			}
 			catch(Exception)

@@ -157,7 +157,8 @@ namespace Giraffe
 			Config c = null;
 			try
 			{
-				stream = new FileStream(fileName,FileMode.Open);
+				// Read access alone, so a read-only file is read too.
+				stream = new FileStream(fileName,FileMode.Open,FileAccess.Read);
 
 				serializer = new XmlSerializer(typeof(Config));
 				c = (Config) serializer.Deserialize(stream);

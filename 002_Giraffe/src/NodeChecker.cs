@@ -17,6 +17,11 @@ namespace Giraffe
 		TreeView nt;
 		int nodeCount;
 		string primAlarmPath;
+		/// <summary>
+		/// One pair of fonts for every logged line, so no fonts pile up over the passes.
+		/// </summary>
+		static readonly Font boldFont = new Font("Tahoma", 8, FontStyle.Bold);
+		static readonly Font regularFont = new Font("Tahoma", 8, FontStyle.Regular);
 		
 		/// <summary>
 		/// Defaults for the image indexes; the constructor always replaces them.
@@ -123,9 +128,9 @@ namespace Giraffe
 				rtb.SelectionColor = Color.Red;
 			}
             
-			rtb.SelectionFont = new Font("Tahoma", 8, FontStyle.Bold);
+			rtb.SelectionFont = boldFont;
 			rtb.AppendText(DateTime.Now.ToLongTimeString() + "  ");
-			rtb.SelectionFont = new Font("Tahoma", 8, FontStyle.Regular);
+			rtb.SelectionFont = regularFont;
 			rtb.AppendText(s+'\n');
 		}
 		

@@ -263,6 +263,7 @@ namespace Giraffe
 					// ToString text.
 					nodeListBox.Items[index] = node;
 				}
+				cnd.Dispose();
 			}
 			catch(Exception)
 			{

@@ -94,13 +94,13 @@ namespace Giraffe
 						// "Reply from ". Any other text counts as lost.
 						if(responceFromHost.StartsWith("Reply from ")){
 							recieved++;
-							// Times are stored by attempt index, so a lost attempt leaves its slot
-							// at 0.
+							// Times are stored by attempt index; a lost attempt marks its slot -1.
 							times[i] = myPing.responceTime; //From Ping Object
 						}
 						else
 						{
 							losts++;
+							times[i] = -1;
 						}
 						pingResultBox.Text += responceFromHost + '\n';
 						Application.DoEvents();
@@ -125,9 +125,12 @@ namespace Giraffe
 			int min=1000;
 			int avg=0;
 
-			// Min and max are taken over the first sent slots, lost ones included. The average
-			// divides only by received, so times 10, 20, 0 with 2 received give 15.
+			// Min, max and the average are taken over the received slots of the first sent, so
+			// times 10, 20 and a lost one give 10, 20 and 15.
 			for(int i=0; i<sent;i++){
+				if(times[i]<0){
+					continue;
+				}
 				if(times[i]<min){
 
 					min = times[i];
@@ -138,6 +141,7 @@ namespace Giraffe
 				avg= avg + times[i];
 			}
 			if(received == 0){
+				min=0;
 				avg=0;
 			}else{
 				

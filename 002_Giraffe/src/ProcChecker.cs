@@ -18,6 +18,11 @@ namespace Giraffe
 		int procCount;
 		string primAlarmPath;
 		/// <summary>
+		/// One pair of fonts for every logged line, so no fonts pile up over the passes.
+		/// </summary>
+		static readonly Font boldFont = new Font("Tahoma",8,FontStyle.Bold);
+		static readonly Font regularFont = new Font("Tahoma",8,FontStyle.Regular);
+		/// <summary>
 		/// Main constructor 
 		/// </summary>
 		/// <param name="rtb">textbox to handle updates</param>
@@ -101,9 +106,9 @@ namespace Giraffe
 			}
 			// Font and colour apply only to text appended after they are set: a bold timestamp,
 			// then the message in regular.
-			rtb.SelectionFont = new Font("Tahoma",8,FontStyle.Bold);
+			rtb.SelectionFont = boldFont;
 			rtb.AppendText(DateTime.Now.ToLongTimeString()+"  ");
-			rtb.SelectionFont = new Font("Tahoma",8,FontStyle.Regular);
+			rtb.SelectionFont = regularFont;
 			rtb.AppendText(s+'\n');
 		}
 		/// <summary>

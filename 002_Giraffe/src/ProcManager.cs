@@ -170,6 +170,7 @@ namespace Giraffe
 					// text.
 					procListBox.Items[i]=singelProc;
 				}
+				changeProc.Dispose();
 			}catch(Exception){
 				MessageBox.Show(this,"You must select a node.","Giraffe Error Message");
 			}
